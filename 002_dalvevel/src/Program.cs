@@ -22,7 +22,7 @@ namespace dalvevel
             }
             if (args.Length == 1)
             {
-                var me = Process.GetCurrentProcess().MainModule.FileName;
+                var me = Application.ExecutablePath;
                 var d = Path.Combine(Application.StartupPath, "_dalvevel.exe");
                 if (File.Exists(d))
                 {
@@ -39,7 +39,7 @@ namespace dalvevel
                 }
                 return 1;
             }
-            if (args.Length == 2 && args[1] == "/update" && ("_dalvevel.exe" == Path.GetFileName(Process.GetCurrentProcess().MainModule.FileName)))
+            if (args.Length == 2 && args[1] == "/update" && ("_dalvevel.exe" == Path.GetFileName(Application.ExecutablePath)))
             {
                 if (DialogResult.OK != MessageBox.Show(UpdGlobalizer.ID_Program_Update_will_now_commence, UpdGlobalizer.UPDATE, MessageBoxButtons.OKCancel, MessageBoxIcon.Information))
                 {
