@@ -207,7 +207,7 @@ namespace SolbeTor
     /// </summary>
     protected List<Dictionary<string, string>> DataNodes { get; private set; }
 
-    internal ApiCommand(ClientApiCommands command, Dictionary<string, string> parameters)
+    internal ApiCommand(ClientApiCommands command, Dictionary<string, string> parameters = null)
     {
       Parameters = parameters;
       Command = command;

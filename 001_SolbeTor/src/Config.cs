@@ -558,7 +558,9 @@ namespace SolbeTor
         {
             AppDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "LabelHub");
             ConfigFilePath = Path.Combine(AppDataFolder, "esconfig.xml");
-            DbFile = Path.Combine(AppDataFolder, "solbetor.ldb");
+            DbFile = "Filename=" + Path.Combine(AppDataFolder, "solbetor.ldb") + ";Connection=shared";
+            // The folder must exist before anything is logged (SetScannerMode may log).
+            Directory.CreateDirectory(AppDataFolder);
             SetScannerMode();
             if (File.Exists(ConfigFilePath))
             {

@@ -59,8 +59,8 @@ namespace SolbeTor
 			using (StreamWriter sd = new StreamWriter(new FileStream(filename, FileMode.CreateNew, FileAccess.Write, FileShare.None)))
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
-				LiteCollection<ConsignmentInfo> __cons = db.GetCollection<ConsignmentInfo>("Consignments");
-				LiteCollection<StampRangeInfo> __consrange = db.GetCollection<StampRangeInfo>("Ranges");
+				ILiteCollection<ConsignmentInfo> __cons = db.GetCollection<ConsignmentInfo>("Consignments");
+				ILiteCollection<StampRangeInfo> __consrange = db.GetCollection<StampRangeInfo>("Ranges");
 
 				sd.WriteLine("Consignments: Id, EAN, UserTag, Quantity, Date:");
 				foreach (var c in __cons.FindAll())
@@ -92,7 +92,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var consCol = db.GetCollection<ConsignmentInfo>(COLLECTIONNAMES.Consignments);
-				return consCol.FindAll();
+				return consCol.FindAll().ToList();
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace SolbeTor
 			using (var db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<StampRangeInfo>(COLLECTIONNAMES.Ranges);
-				return col.Find(Query.EQ("ConsignmentId", consignmentid));
+				return col.Find(Query.EQ("ConsignmentId", consignmentid)).ToList();
 			}
 		}
 
@@ -137,7 +137,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<StampInfo>(COLLECTIONNAMES.Stamps);
-				return col.FindAll();
+				return col.FindAll().ToList();
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<StampInfo>(COLLECTIONNAMES.Stamps);
-				return col.Find(Query.EQ("BoxId", box.Id));
+				return col.Find(Query.EQ("BoxId", box.Id)).ToList();
 			}
 		}
 
@@ -158,8 +158,8 @@ namespace SolbeTor
 				// With a null consignment this returns only stamps that have no ConsignmentId at
 				// all, not every stamp; pass a consignment to get its stamps by Id.
 				return cons == null
-					? col.FindAll().Where(stamp => !stamp.ConsignmentId.HasValue)
-					: col.FindAll().Where(stamp => stamp.ConsignmentId == cons.Id);
+					? col.FindAll().Where(stamp => !stamp.ConsignmentId.HasValue).ToList()
+					: col.FindAll().Where(stamp => stamp.ConsignmentId == cons.Id).ToList();
 			}
 		}
 
@@ -200,8 +200,8 @@ namespace SolbeTor
 			{
 				var col = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
                 return cons == null
-				    ? col.FindAll()
-				    : col.FindAll().Where(box => box.ConsignmentId == cons.Id);
+				    ? col.FindAll().ToList()
+				    : col.FindAll().Where(box => box.ConsignmentId == cons.Id).ToList();
             }
 		}
 
@@ -210,7 +210,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
-				return col.FindAll().Where(box => box.PalletId == pallet.Id);
+				return col.FindAll().Where(box => box.PalletId == pallet.Id).ToList();
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<PalletInfo>(COLLECTIONNAMES.Pallets);
-				return col.FindAll();
+				return col.FindAll().ToList();
 			}
 		}
 
@@ -267,7 +267,7 @@ namespace SolbeTor
 				var col = db.GetCollection<StampInfo>(COLLECTIONNAMES.Stamps);
 				// Only stamps not yet assigned to a box are deleted; stamps already packed stay
 				// even when the consignment is reloaded.
-				return col.Delete(Query.And(Query.EQ("ConsignmentId", consignmentId), Query.EQ("BoxId", (BsonValue)null)));
+				return col.DeleteMany(Query.And(Query.EQ("ConsignmentId", consignmentId), Query.EQ("BoxId", (BsonValue)null)));
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<ProductInfo>(COLLECTIONNAMES.Products);
-				return col.FindAll();
+				return col.FindAll().ToList();
 			}
 		}
 
@@ -344,7 +344,7 @@ namespace SolbeTor
 				// Ranges are replaced rather than merged: all old ranges of the consignment are
 				// removed before the current list is inserted, so a range dropped from cons.Ranges
 				// disappears from the store.
-				colr.Delete(Query.EQ("ConsignmentId", cons.Id));
+				colr.DeleteMany(Query.EQ("ConsignmentId", cons.Id));
 
 				foreach (StampRangeInfo sri in cons.Ranges)
 					colr.Insert(sri.Id, sri);
@@ -396,9 +396,8 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<AggrCheckItem>(COLLECTIONNAMES.AggrCheckItems);
-				// Returns a lazy query result over a database that is disposed on return; callers
-				// enumerate it after the using block ends.
-				return col.Find(item => item.TaskId.Equals(taskid));
+				// Read into a list before the database is disposed on return.
+				return col.Find(item => item.TaskId.Equals(taskid)).ToList();
 			}
 		}
 
@@ -449,7 +448,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<AggrBox>(COLLECTIONNAMES.AggrBoxes);
-				return col.Find(box => taskid == box.TaskId);
+				return col.Find(box => taskid == box.TaskId).ToList();
 			}
 		}
 
@@ -480,8 +479,8 @@ namespace SolbeTor
 			{
 				var col = db.GetCollection<AggrStamp>(COLLECTIONNAMES.AggrStamps);
 				return box == null
-					? col.Find(stamp => taskid == stamp.TaskId)
-					: col.Find(stamp => taskid == stamp.TaskId && box.Barcode == stamp.BoxBarcode);
+					? col.Find(stamp => taskid == stamp.TaskId).ToList()
+					: col.Find(stamp => taskid == stamp.TaskId && box.Barcode == stamp.BoxBarcode).ToList();
 			}
 		}
 
@@ -559,7 +558,7 @@ namespace SolbeTor
 				var col = db.GetCollection<AggrBox>(COLLECTIONNAMES.AggrBoxes);
 				// Distinct pallet barcodes of the task's boxes; a box without a pallet contributes
 				// a null entry.
-				return col.Find(box => box.TaskId == taskid).Select(box => box.PalletBarcode).Distinct();
+				return col.Find(box => box.TaskId == taskid).Select(box => box.PalletBarcode).Distinct().ToList();
 			}
 		}
 
@@ -573,7 +572,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<AggrTask>(COLLECTIONNAMES.AggrWaybills);
-				return col.FindAll();
+				return col.FindAll().ToList();
 			}
 		}
 
@@ -714,9 +713,9 @@ namespace SolbeTor
 						var stampCol = db.GetCollection<AggrStamp>(COLLECTIONNAMES.AggrStamps);
 
 						// Remove old incompleted tasks if any.
-						productCol.Delete(item => item.TaskId == task.TaskId);
-						boxCol.Delete(item => item.TaskId == task.TaskId);
-						stampCol.Delete(item => item.TaskId == task.TaskId);
+						productCol.DeleteMany(item => item.TaskId == task.TaskId);
+						boxCol.DeleteMany(item => item.TaskId == task.TaskId);
+						stampCol.DeleteMany(item => item.TaskId == task.TaskId);
 
 						Logger.Log(Properties.Globalizer._SERVER_REPLIED);
 						XmlElement ReceivedData = (XmlElement)response.DataReceived.SelectSingleNode("item");
@@ -837,7 +836,7 @@ namespace SolbeTor
 				foreach (AggrBox box in _boxes)
 					data.Add($"bx:{box.Barcode}", $"{box.PalletBarcode}#{box.CheckState}");
 				foreach (AggrStamp _stamp in _stamps)
-					data.Add($"st:{_stamp.BoxBarcode}", $"{_stamp.BoxBarcode}#{_stamp.CheckState}");
+					data.Add($"st:{_stamp.Code}", $"{_stamp.BoxBarcode}#{_stamp.CheckState}");
 
 				Logger.Log(Properties.Globalizer._SENDING_REQUEST);
 				var response2 = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.CheckJobCompleted, data));
@@ -867,17 +866,17 @@ namespace SolbeTor
 							// Clear all objects, associated with the task.
 							int ItemsDeleted = 0;
 
-							ItemsDeleted += _boxCol.Delete(box => box.TaskId == taskId);
-							ItemsDeleted += _stampCol.Delete(st => st.TaskId == taskId);
+							ItemsDeleted += _boxCol.DeleteMany(box => box.TaskId == taskId);
+							ItemsDeleted += _stampCol.DeleteMany(st => st.TaskId == taskId);
 
 							var _prodCol = db.GetCollection<AggrProduct>(COLLECTIONNAMES.AggrProducts);
-							ItemsDeleted += _prodCol.Delete(prod => prod.TaskId == taskId);
+							ItemsDeleted += _prodCol.DeleteMany(prod => prod.TaskId == taskId);
 
 							var _checkItemCol = db.GetCollection<AggrCheckItem>(COLLECTIONNAMES.AggrCheckItems);
-							ItemsDeleted += _checkItemCol.Delete(ci => ci.TaskId == taskId);
+							ItemsDeleted += _checkItemCol.DeleteMany(ci => ci.TaskId == taskId);
 
 							var _taskCol = db.GetCollection<AggrTask>(COLLECTIONNAMES.AggrWaybills);
-							ItemsDeleted += _taskCol.Delete(wb => wb.TaskId == taskId);
+							ItemsDeleted += _taskCol.DeleteMany(wb => wb.TaskId == taskId);
 
 							Logger.Log(string.Format(Properties.Globalizer._SUBST_DbManager_Operation_completed_deleted_ItemsDeleted_objects, ItemsDeleted));
 						}
@@ -956,7 +955,7 @@ namespace SolbeTor
 									// The Delete is a no-op right after the drop above, but keeps
 									// a consignment's ranges from doubling if it appears twice in
 									// one reply.
-									_range.Delete(Query.EQ("ConsignmentId", cons.Id));
+									_range.DeleteMany(Query.EQ("ConsignmentId", cons.Id));
 									_range.InsertBulk(cons.Ranges);
 									cons_ids.Remove(cons.Id);
 								}
@@ -1083,7 +1082,7 @@ namespace SolbeTor
 		/// With an id only that consignment's boxes take part in reconciliation; with null all
 		/// boxes do, and every local box missing from the reply is deleted.
 		/// </summary>
-		internal static void DownloadBoxes(long? consignmentid)
+		internal static void DownloadBoxes(long? consignmentid = null)
 		{
 			Logger.Log(Properties.Globalizer._SENDING_REQUEST);
 			Dictionary<string, string> parameters = null;
@@ -1322,7 +1321,7 @@ namespace SolbeTor
 		internal static long Shrink()
 		{
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
-				return db.Engine.Shrink();
+				return db.Rebuild();
 		}
 
 		internal static long CleanEveryting()
@@ -1336,7 +1335,7 @@ namespace SolbeTor
 				db.DropCollection(COLLECTIONNAMES.Stamps);
 				db.DropCollection(COLLECTIONNAMES.Ranges);
 
-				return db.Engine.Shrink();
+				return db.Rebuild();
 			}
 		}
 
@@ -1363,7 +1362,7 @@ namespace SolbeTor
 				var _boxCol = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
 				var _palletCol = db.GetCollection<PalletInfo>(COLLECTIONNAMES.Pallets);
 
-				var boxes = _boxCol.Find(Query.EQ("PalletId", pallet.Id));
+				var boxes = _boxCol.Find(Query.EQ("PalletId", pallet.Id)).ToList();
 				int _res = 0;
 				foreach (var box in boxes)
 				{
@@ -1391,7 +1390,7 @@ namespace SolbeTor
 				var _boxCol = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
 				var _stampCol = db.GetCollection<StampInfo>(COLLECTIONNAMES.Stamps);
 
-				var stamps = _stampCol.Find(Query.EQ("BoxId", box.Id));
+				var stamps = _stampCol.Find(Query.EQ("BoxId", box.Id)).ToList();
 				int _res = 0;
 				foreach (var s in stamps)
 				{
@@ -1414,7 +1413,7 @@ namespace SolbeTor
 		/// </summary>
 		internal static int CheckAggregateResult(out List<BoxInfo> boxes)
 		{
-			IEnumerable<BoxInfo> __boxes = GetBoxes(null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
+			IEnumerable<BoxInfo> __boxes = GetBoxes((ConsignmentInfo)null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
 			IEnumerable<StampInfo> __stmps = GetStamps().Where(s => s.State == DbSyncState.LocalOnly && s.BoxId.HasValue);
 
 			boxes = new List<BoxInfo>();
@@ -1430,13 +1429,13 @@ namespace SolbeTor
 
 		/// <summary>
 		/// Sends all unsent packed stamps, boxes and closed pallets; after a success they are
-		/// marked Synched, or deleted when deleteafter is set. The record sets are lazy queries, so
-		/// they are read again after the server replies.
+		/// marked Synched, or deleted when deleteafter is set. The records are read from the database
+		/// once; the filters over them run again after the server replies.
 		/// </summary>
 		internal static void SendAgregateResult(bool deleteafter = false)
 		{
 			IEnumerable<PalletInfo> __pallets = GetPallets().Where(p => p.State == DbSyncState.LocalOnly && p.Closed);
-			IEnumerable<BoxInfo> __boxes = GetBoxes(null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
+			IEnumerable<BoxInfo> __boxes = GetBoxes((ConsignmentInfo)null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
 			IEnumerable<StampInfo> __stmps = GetStamps().Where(s => s.State == DbSyncState.LocalOnly && s.BoxId.HasValue);
 
 			// Additional packed boxes' filtration (layer #2)

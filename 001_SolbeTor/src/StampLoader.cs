@@ -328,6 +328,7 @@ namespace SolbeTor
 					}
 				}
 
+				IsContinuous = ranges.Count == 1;
 				State = LoaderState.Finished;
 				Stamps = ret;
 				Ranges = ranges;
@@ -432,7 +433,7 @@ namespace SolbeTor
 					}
 					ret = -1;
 				}
-				else if (response.Result == ApiResponse.ResultCodes.RESULT_OK)
+				else if (response.Result == ApiResponse.ResultCodes._SUCCESS)
 				{
 					foreach (StampInfo stamp in ldused)
 					{

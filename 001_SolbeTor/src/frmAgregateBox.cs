@@ -54,7 +54,7 @@ namespace SolbeTor
             }
         }
 
-        private void Scanner_DataReceived(RS232Listener sender, Client.EventArgs.RS232EventArgs args)
+        private void Scanner_DataReceived(RS232Listener sender, RS232EventArgs args)
         {
             // Scanner data that arrives before the form is shown is dropped. Invoke moves the call
             // onto the UI thread, because the listener raises DataReceived on its own thread and

@@ -391,7 +391,7 @@ namespace SolbeTor
 					Logger.LogError("frmCreateConsignment.SendData", Globalizer.ID_frmCreateConsignment_Range_has_conflicts_with_existing_consignments);
 					success = false;
 				}
-				else if ((response.Result == ApiResponse.ResultCodes.OK) && (long.TryParse(response.DataReceived.InnerText, out consignmentID)))
+				else if ((response.Result == ApiResponse.ResultCodes._SUCCESS) && (long.TryParse(response.DataReceived.InnerText, out consignmentID)))
 				{
 					// Finally created the consignment
 					Logger.Log(string.Format(Globalizer._SUBST_ID_frmCreateConsignment_Consignment_created_with_ID, consignmentID));					

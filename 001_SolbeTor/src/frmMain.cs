@@ -1022,11 +1022,11 @@ namespace SolbeTor
             if (task == null) {
                 return;
             }
-            // A task still in the Loaded state has its waybill fetched synchronously before the
+            // A task whose waybill is not downloaded yet has it fetched synchronously before the
             // form opens. DoEvents lets the log window paint first, and a null result stops the
             // form from opening.
-            if (task.State == AggrTask.StateValue.Loaded) { 
-                // автоматически грузим, если состояние - только что полученная
+            if (task.State == AggrTask.WorkState.NotLoaded) { 
+                // автоматически грузим, если накладная ещё не загружена
                 this.Cursor = Cursors.WaitCursor;
                 frmLoggerView.Instance.Show();
                 Application.DoEvents();

@@ -38,7 +38,7 @@ namespace SolbeTor
             }
 
             var res = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.CreateProduct, prms));
-            if (res.Result == ApiResponse.ResultStatus.Ok)
+            if (res.Result == ApiResponse.ResultCodes._SUCCESS)
             {
                 DbManager.AddProduct(new ProductInfo(txtEAN.Text, txtProdname.Text, txtAlcCode.Text));
             }
