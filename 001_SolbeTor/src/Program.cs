@@ -78,7 +78,7 @@ namespace SolbeTor
                     VersionInfo vi = Transport.CheckForNewVersion();
                     if (vi != null && vi.Parsed_OK && string.Compare(vi.Version, Application.ProductVersion) > 0)
                     {
-                        if (MessageBox.Show(
+                        if (MessageBox.Show(SplashForm,
                             string.Format(Globalizer._SUBST_ID_Program_Update_available_LOCAL_VERSION_NEW_VERSION, Application.ProductVersion, vi.Version),
                             Globalizer._UPDATE, 
                             MessageBoxButtons.YesNo, 
