@@ -255,7 +255,9 @@ namespace SolbeTor
 				btnCreateConsignment.Enabled = (m_ranges.Count() > 0);
 				UpdateRanges();
 			}
-			else if (tabctlSteps.SelectedTab == tabStep4)
+			// Removing the earlier steps below raises this event again while step 4 stays selected;
+			// step 1 is gone by then, so the data is sent only once.
+			else if (tabctlSteps.SelectedTab == tabStep4 && tabctlSteps.Controls.Contains(tabStep1))
 			{
 				// Once sending starts, the earlier steps are taken away so the user cannot go back
 				// and change the data being sent; ControlBox stays off until OnCompleted runs.
