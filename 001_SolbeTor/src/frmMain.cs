@@ -1179,12 +1179,13 @@ namespace SolbeTor
             Config.Save();
 
             // The language takes effect only after a restart. Answering Yes closes the form
-            // without the exit prompt, and the messages below still run.
+            // without the exit prompt; nothing more is shown on the closing form.
             if (prev_language != Config.Language) {
                 DialogResult res = MessageBox.Show(Globalizer.ID_frmMain_Restart_is_needed_prompt, Globalizer.EGAIS_SERVICE, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (DialogResult.Yes == res) {
                     Config.RestartNeeded = true;
                     Close();
+                    return;
                 }
             }
             MessageBox.Show(Globalizer.ID_frmMain_Settings_saved, Globalizer.EGAIS_SERVICE, MessageBoxButtons.OK, MessageBoxIcon.Information);
