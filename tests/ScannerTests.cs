@@ -21,8 +21,9 @@ namespace SolbeTor.Tests
         public ScannerTests()
         {
             TestEnv.Fresh();
-            _port = Path.Combine(TestEnv.Folder, "ttyScanner");
-            _feed = Path.Combine(TestEnv.Folder, "ttyFeed");
+            string id = Guid.NewGuid().ToString("N");
+            _port = Path.Combine(TestEnv.Folder, "ttyScanner" + id);
+            _feed = Path.Combine(TestEnv.Folder, "ttyFeed" + id);
             _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={_port} pty,raw,echo=0,link={_feed}") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(_port) && File.Exists(_feed)); i++)
                 Thread.Sleep(100);
