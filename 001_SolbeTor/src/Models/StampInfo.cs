@@ -35,9 +35,9 @@ namespace SolbeTor.Models
         {
             if (code == null)
                 return -1;
-            if (Regex.IsMatch(code, @"^[0-9]{14}[0-9A-Z]{136}$"))
+            if (Regex.IsMatch(code, Config.NewStampPattern))
                 return long.Parse(code.Substring(3, 11));
-            if (Regex.IsMatch(code, @"^[0-9]{3}-[0-9]{29,30}$"))
+            if (Regex.IsMatch(code, Config.DataMatrixPattern))
                 return long.Parse(code.Substring(4, 11));
             return -1;
         }
