@@ -54,12 +54,44 @@ namespace SolbeTor.Tests
 
             DbManager.DumpDB(dump);
             Assert.Contains("5, 10, 20", File.ReadAllLines(dump));
+            DbManager.AddConsignment(new ConsignmentInfo(6, "4600000000008", null, new System.Collections.Generic.List<StampRangeInfo> { new StampRangeInfo { First = 30, Last = 40 } }, "T-6", null, null));
+            DbManager.DumpDB(dump);
+            Assert.Contains("6, 30, 40", File.ReadAllLines(dump));
             Assert.True(DbManager.Shrink() >= 0);
 
             DbManager.CleanEveryting();
             Assert.Empty(DbManager.GetProducts());
             Assert.Empty(DbManager.GetConsignments());
             Assert.Equal(0, DbManager.FindRangeCollisions(10, 20));
+        }
+
+        [Fact]
+        public void A_product_added_locally_gets_its_name_in_lists_at_once()
+        {
+            DbManager.AddProduct(new ProductInfo("4600000000008", "Vodka", null));
+            Assert.Equal("Vodka", DbManager.GetProductName("4600000000008"));
+
+            DbManager.AddProduct(new ProductInfo("4650000000006", "Cognac", null));
+
+            Assert.Equal("Cognac", DbManager.GetProductName("4650000000006"));
+        }
+
+        [Fact]
+        public void Log_file_opened_again_keeps_the_earlier_lines()
+        {
+            Logger.Log("first start");
+            var writer = typeof(Logger).GetField("_wrt", BindingFlags.NonPublic | BindingFlags.Static);
+            ((StreamWriter)writer.GetValue(null)).BaseStream.Dispose();
+
+            Logger.Log("second start");
+
+            string path = ((FileStream)((StreamWriter)writer.GetValue(null)).BaseStream).Name;
+            using (var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                var lines = reader.ReadToEnd().Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
+                Assert.Contains(lines, l => l.EndsWith("first start"));
+                Assert.EndsWith("second start", lines.Last());
+            }
         }
 
         [Fact]

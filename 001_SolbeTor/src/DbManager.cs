@@ -56,7 +56,7 @@ namespace SolbeTor
 
 		internal static void DumpDB(string filename)
 		{
-			using (StreamWriter sd = new StreamWriter(new FileStream(filename, FileMode.CreateNew, FileAccess.Write, FileShare.None)))
+			using (StreamWriter sd = new StreamWriter(new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None)))
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				ILiteCollection<ConsignmentInfo> __cons = db.GetCollection<ConsignmentInfo>("Consignments");
@@ -328,6 +328,7 @@ namespace SolbeTor
 			{
 				var col = db.GetCollection<ProductInfo>(COLLECTIONNAMES.Products);
 				var result = col.Upsert(pi);
+				BuildProductNamesCache();
 				OnDbChanged(COLLECTIONNAMES.Products);
 				return result;
 			}

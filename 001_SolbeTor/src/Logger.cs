@@ -30,7 +30,7 @@ namespace SolbeTor
             {
                 if (_wrt == null || !_wrt.BaseStream.CanWrite)
                 {
-                    _wrt = new StreamWriter(new FileStream(LogFilePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Read));
+                    _wrt = new StreamWriter(new FileStream(LogFilePath, FileMode.Append, FileAccess.Write, FileShare.Read));
                 }
             }
             catch (Exception ex)

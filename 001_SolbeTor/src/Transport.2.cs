@@ -35,8 +35,8 @@ namespace SolbeTor
                     // the proxy falls back to the current Windows user.
                     if (Config.ProxyLogin != String.Empty || Config.ProxyPass != String.Empty)
                     {
-                        proxy.Credentials = new NetworkCredential(Config.ProxyLogin, Config.ProxyPass);
                         proxy.UseDefaultCredentials = false;
+                        proxy.Credentials = new NetworkCredential(Config.ProxyLogin, Config.ProxyPass);
                     }
                     else
                         proxy.UseDefaultCredentials = true;
@@ -216,8 +216,8 @@ namespace SolbeTor
                     WebProxy proxy = new WebProxy(Config.ProxyAddress, Config.ProxyPort);
                     if (Config.ProxyLogin != String.Empty || Config.ProxyPass != String.Empty)
                     {
-                        proxy.Credentials = new NetworkCredential(Config.ProxyLogin, Config.ProxyPass);
                         proxy.UseDefaultCredentials = false;
+                        proxy.Credentials = new NetworkCredential(Config.ProxyLogin, Config.ProxyPass);
                     }
                     else
                         proxy.UseDefaultCredentials = true;

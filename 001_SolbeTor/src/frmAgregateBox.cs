@@ -49,8 +49,8 @@ namespace SolbeTor
             }
             else
             {
-                chkLimitCapacity.Checked = true;
                 numBoxCount.Value = Config.PalletCapLimit;
+                chkLimitCapacity.Checked = true;
             }
         }
 
@@ -173,13 +173,15 @@ namespace SolbeTor
                     else
                     {
                         // If the consignment's stamps were loaded, the stamp is fetched from the
-                        // database by serial number. Otherwise a new version-2 record is built
-                        // from the scanned text, and it has no VBoxId or BoxId.
+                        // database by serial number. Otherwise, or when it is not there, a new
+                        // version-2 record is built from the scanned text, and it has no VBoxId
+                        // or BoxId.
+                        ObjStamp = null;
                         if(AllStamps != null && AllStamps.Count > 0)
                         {
                             ObjStamp = DbManager.GetStamp(serNum);
                         }
-                        else
+                        if (ObjStamp == null)
                         {
                             // Stamps built here get SerNum from the parsed serial number, which is
                             // never -1 at this point.
@@ -193,10 +195,9 @@ namespace SolbeTor
                             // added in one step.
                             if (AllStamps != null && AllStamps.Count > 0 && Config.UseStampGroups)
                             {
-                                // If the scanned stamp has no VBoxId, this also matches every
-                                // loaded stamp whose VBoxId is null. AddStamps then returns 0 for
-                                // such a group, because the group's first VBoxId is null.
-                                var siblings = AllStamps.Where(s => ObjStamp.VBoxId == s.VBoxId).ToArray();
+                                // A scanned stamp without a VBoxId has no siblings and is added
+                                // alone.
+                                var siblings = AllStamps.Where(s => ObjStamp.VBoxId.HasValue && ObjStamp.VBoxId == s.VBoxId).ToArray();
                                 if (siblings != null && siblings.Any())
                                 {
                                     var cnt = AddStamps(siblings);
@@ -436,10 +437,10 @@ namespace SolbeTor
             if (Pallet != null)
             {
                 Box.PalletId = Pallet.Id;
-                // The pallet's boxes are counted before Box.Update below saves this box's
-                // PalletId. The pallet prompt appears only when the limit is on and this count
-                // equals the spinner value.
-                var boxCount = Pallet.GetBoxes().Count();
+                // Box.Update below saves this box's PalletId, so the pallet's stored boxes are
+                // counted with this box added. The pallet prompt appears only when the limit is
+                // on and this count equals the spinner value.
+                var boxCount = Pallet.GetBoxes().Count() + 1;
                 if(chkLimitCapacity.Checked && boxCount == numBoxCount.Value &&
                     DialogResult.Yes ==
                     MessageBox.Show(string.Format(Properties.Globalizer._SUBST_PALLET_FILLED_WITH_COUNT_BOXES_CLOSE_PALLET_PROMPT, boxCount),

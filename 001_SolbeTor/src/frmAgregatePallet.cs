@@ -217,6 +217,7 @@ namespace SolbeTor
                 if (DialogResult.Yes == MessageBox.Show(string.Format(Globalizer._SUBST_PALLET_FILLED_WITH_COUNT_BOXES_CLOSE_PALLET_PROMPT, boxcount), Globalizer._PALLET_FILLED, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     ClosePallet();
+                    return;
                 }
             }
             lblFilled.Text = boxcount.ToString();

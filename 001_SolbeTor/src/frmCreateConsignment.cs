@@ -66,8 +66,8 @@ namespace SolbeTor
 			{
 				tabctlSteps.Controls.Remove(tabStep2);
 				tabctlSteps.Controls.Remove(tabStep3);
-				tabctlSteps.Controls.Remove(tabStep4);
 			}
+			tabctlSteps.Controls.Remove(tabStep4);
 
 			if ((m_selProduct != null) && (!StampsLoaded))
 			{
@@ -294,7 +294,7 @@ namespace SolbeTor
 		// Telling about errors as it is
 		private void Logger_ErrorLogged(LoggerEventArgs e)
 		{
-			AddError(Globalizer._ERROR + ":" + e.Exception?.Message);
+			AddError(Globalizer._ERROR + ": " + e.Message + " " + e.Exception?.Message);
 		}
 
 		private void Logger_MessageLogged(LoggerEventArgs e)

@@ -620,7 +620,7 @@ namespace SolbeTor
                 string wordEnding1 = Globalizer._Boxes_plural_ending_1;
                 string wordEnding2 = Globalizer._OpenedBoxes_plural_adj_ending_2;
                 if ((c1 > 20) || (c1 < 5)) {
-                    if (c2 < 5) {
+                    if ((c2 > 0) && (c2 < 5)) {
                         wordEnding1 = Globalizer._Boxes_plural_ending_2;
                     }
                 }
@@ -645,7 +645,7 @@ namespace SolbeTor
                 string wordEnding1 = "";
                 string wordEnding2 = Globalizer._OpenedBoxes_plural_adj_ending_2;
                 if ((c1 > 20) || (c1 < 5)) {
-                    if (c2 < 5) {
+                    if ((c2 > 0) && (c2 < 5)) {
                         wordEnding1 = Globalizer._Pallet_plural_ending_1;
                     }
                 }
@@ -1068,6 +1068,7 @@ namespace SolbeTor
 
             // password settings
             chkShowPassword.Checked = false;
+            chkRememberCredentials.Checked = Config.RememberPassword;
             grpCredentials.Enabled = Config.RememberPassword;
             if (Config.RememberPassword) {
                 txtLogin.Text = Config.Username ?? string.Empty;
@@ -1078,6 +1079,7 @@ namespace SolbeTor
             }
 
             //------------------ proxy settings
+            chkUseProxy.Checked = Config.UseProxy;
             if (Config.UseProxy) {
                 txtProxyServer.Text = Config.ProxyAddress ?? string.Empty;
                 txtProxyPort.Text = (0 == Config.ProxyPort) ? string.Empty : Config.ProxyPort.ToString();

@@ -443,7 +443,7 @@ namespace SolbeTor
                 return;
             }
             AggrStamp stamp = m_CurrentBoxStamps.Where(st => st.Code.Equals(barcode)).FirstOrDefault();
-            bool success = false;
+            bool success = true;
             if (stamp != null)
             {
                 if (AggrTask.CheckState._02_FullyChecked == stamp.CheckState ||
@@ -475,7 +475,7 @@ namespace SolbeTor
                 if (stamp != null)                                                  // если такой код есть в образах...
                 {
                     // A stamp already confirmed in another box is moved only if the user says yes.
-                    // Answering no leaves it where it is, and success stays false.
+                    // Answering no leaves it where it is, and the check goes on.
                     if (AggrTask.CheckState._02_FullyChecked == stamp.CheckState || 
                         AggrTask.CheckState._10_NewItemFullyChecked == stamp.CheckState)
                     {
@@ -524,8 +524,6 @@ namespace SolbeTor
                     success = DbManager.InsertAggrStamp(new AggrStamp(m_Waybill.TaskId, barcode, null, m_currentBox.Barcode) { CheckState = AggrTask.CheckState._10_NewItemFullyChecked });
                     AddListItem(flowLayoutForBoxesList, m_currentBox.Barcode, false);
                 }
-                // This also runs after the user refuses the conflict move, because success is
-                // still false then.
                 if (!success)
                 {
                     MessageBox.Show(SolbeTor.Properties.Globalizer._ERROR_SAVING_DATA_WILL_CLOSE_NOW, SolbeTor.Properties.Globalizer._ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -771,8 +769,7 @@ namespace SolbeTor
         }
 
         /// <summary>
-        /// Removes a tag the user dismisses. The store row is deleted first, and the panel is
-        /// removed only if that delete succeeds.
+        /// Removes a tag the user dismisses, as RemoveCheckItem does.
         /// </summary>
         private void ListItemCloseButton_Click(object sender, EventArgs e)
         {
@@ -787,17 +784,7 @@ namespace SolbeTor
                 // The item is identified by list, type and barcode, so no in-memory instance is
                 // needed to delete it.
                 AggrCheckItem checkitem = new AggrCheckItem() { TaskId = m_Waybill.TaskId, ObjType = listContainer == flowLayoutForPalletsList ? AggrCheckItem.ObjTypes.Pallet : AggrCheckItem.ObjTypes.Box, ObjId = pnl.Tag?.ToString() };
-                bool dbResult = DbManager.RemoveAggrCheckItems(checkitem);
-                if (!dbResult)
-                {
-                    MessageBox.Show(SolbeTor.Properties.Globalizer.COMMON_Error_deleting_from_db, SolbeTor.Properties.Globalizer._ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-                listContainer.Controls.Remove(pnl);
-                pnl.Paint -= ListItemPaint;
-                lbl.Click -= ListItemCloseButton_Click;
-                lbl.Dispose();
-                pnl.Dispose();
+                RemoveCheckItem(checkitem);
             }
         }
 

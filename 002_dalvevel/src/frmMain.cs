@@ -27,6 +27,7 @@ namespace dalvevel
                     File.Delete(tempfilelocation);
                 }
                 this.AppendText(UpdGlobalizer.DOWNLOADING_UPDATE, false);
+                Downloader.Progress += args => this.Text = UpdGlobalizer.UPDATE + " " + args.GetProgress().ToString("P0");
                 using (var str = new FileStream(tempfilelocation, FileMode.CreateNew, FileAccess.Write, FileShare.Read))
                 {
                     await Downloader.Download(DownloadURL, str);
