@@ -452,9 +452,7 @@ namespace SolbeTor
                     {
                         MessageBox.Show(Properties.Globalizer._PALLET_CLOSED, Properties.Globalizer._AGREGATION, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    // This closes the form whether or not the pallet closed. The lines after it
-                    // still run, so the box is saved either way.
-                    Close();
+                    // The form closes below, after the box is saved, whether or not the pallet closed.
                 }
             }
             // The box is saved with force after PackDate, State and any PalletId have been set.

@@ -1088,7 +1088,7 @@ namespace SolbeTor
             }
 
             //------------------ pallet capacity settings
-            numPalletCapDefault.Value = Config.PalletCapLimit == 0 ? 133 : Config.PalletCapLimit;
+            numPalletCapDefault.Value = Config.PalletCapLimit == 0 ? 133 : Math.Max(numPalletCapDefault.Minimum, Config.PalletCapLimit);
 
             chkUseVirtualBoxesOnScan.Checked = Config.UseStampGroups;
 
