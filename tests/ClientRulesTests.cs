@@ -26,6 +26,8 @@ namespace SolbeTor.Tests
             Assert.Equal("session", doc.SelectSingleNode("/esrequest/auth/@pass").Value);
             Assert.Equal("4600000000008", doc.SelectSingleNode("/esrequest/command/CREATECONSIGNMENT/param[@name='ean']/@value").Value);
             Assert.Equal("9", doc.SelectSingleNode("/esrequest/command/CREATECONSIGNMENT/data/@last").Value);
+            string upload = System.Text.Encoding.UTF8.GetString(GZipTool.Decompress(FileUploadData.Create(doc).FileData));
+            Assert.Contains("encoding=\"utf-8\"", upload);
             Config.TempPass = null;
         }
 

@@ -10,15 +10,15 @@ namespace SolbeTor.Tests
         public StampFileTests() => TestEnv.Fresh();
 
         [Fact]
-        public void New_format_file_gives_sorted_ranges_and_counts_a_bad_line()
+        public void New_format_file_gives_sorted_ranges_and_counts_a_bad_and_a_repeated_line()
         {
-            string file = TestEnv.WriteFile(TestEnv.NewCode(12), TestEnv.NewCode(10), TestEnv.NewCode(11), "not-a-stamp", TestEnv.NewCode(20));
+            string file = TestEnv.WriteFile(TestEnv.NewCode(12), TestEnv.NewCode(10), TestEnv.NewCode(11), "not-a-stamp", TestEnv.NewCode(20), TestEnv.NewCode(11));
             var loader = new StampLoader(file);
 
             var stamps = loader.LoadStamps().ToList();
 
             Assert.Equal(new long[] { 10, 11, 12, 20 }, stamps.Select(s => s.SerNum).OrderBy(s => s));
-            Assert.Equal(1, loader.ErrorCount);
+            Assert.Equal(2, loader.ErrorCount);
             Assert.Equal(new[] { (10L, 12L), (20L, 20L) }, loader.Ranges.Select(r => (r.First, r.Last)));
             Assert.False(loader.IsContinuous);
             Assert.Equal(0, loader.CollisionsCount);
@@ -51,6 +51,17 @@ namespace SolbeTor.Tests
 
             Assert.Equal(new long[] { 100 }, stamps.Select(s => s.SerNum));
             Assert.Equal(2, loader.ErrorCount);
+        }
+
+        [Fact]
+        public void A_failed_reload_keeps_the_consignments_stored_stamps()
+        {
+            DbManager.AddConsignment(new ConsignmentInfo(7, "4600000000008", null, new List<StampRangeInfo> { new StampRangeInfo { First = 100, Last = 109 } }, "tag", null, null));
+            DbManager.AddStamps(new[] { new StampInfo { SerNum = 101, NewStamp = TestEnv.NewCode(101), Version = 2, ConsignmentId = 7 } });
+            var loader = new StampLoader(System.IO.Path.Combine(TestEnv.Folder, "missing.txt"));
+
+            Assert.Null(loader.LoadStamps(7));
+            Assert.Equal(new long[] { 101 }, DbManager.GetStamps().Select(s => s.SerNum));
         }
 
         [Fact]

@@ -317,6 +317,7 @@ namespace SolbeTor
                 int port = _defaultPort;
                 if (val == null || !int.TryParse(val, out port))
                 {
+                    port = _defaultPort;
                     SetAtt(ConnectionNode, _portAtt, _defaultPort.ToString());
                 }
                 return port;
@@ -606,7 +607,7 @@ namespace SolbeTor
                 Logger.LogError("Config.EnumerateComPorts", e?.Message, e);
                 foreach (string comPort in comPorts)
                 {
-                    result.Add(comPort, null);
+                    result[comPort] = null;
                 }
             }
             return result;
@@ -641,6 +642,7 @@ namespace SolbeTor
             {
                 ScanMode = ScannerModes.Keyboard;
                 ScannerPort = null;
+                ScannerListener?.Close();
                 ScannerListener = null;
             }
 

@@ -664,9 +664,9 @@ namespace SolbeTor
 						if (inserted > 0)
                             OnDbChanged(COLLECTIONNAMES.AggrWaybills);
 
-						// Arguments go in the order received, added, deleted, updated, removed;
-						// deleted is never incremented and stays zero.
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, deleted, updated, removedcount));
+						// Arguments go in the order received, added, updated, skipped, removed;
+						// deleted is never incremented, so nothing is counted as skipped.
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, deleted, removedcount));
 					}
 				}
 				catch (Exception ex)

@@ -76,7 +76,7 @@ namespace SolbeTor
                     Logger.Log(Globalizer.ID_Program_Program_start);
 
                     VersionInfo vi = Transport.CheckForNewVersion();
-                    if (vi != null && vi.Parsed_OK && string.Compare(vi.Version, Application.ProductVersion) > 0)
+                    if (vi != null && vi.Parsed_OK && Version.TryParse(vi.Version, out Version newVersion) && newVersion > new Version(Application.ProductVersion))
                     {
                         if (MessageBox.Show(SplashForm,
                             string.Format(Globalizer._SUBST_ID_Program_Update_available_LOCAL_VERSION_NEW_VERSION, Application.ProductVersion, vi.Version),

@@ -93,8 +93,9 @@ namespace SolbeTor
 
 		/// <summary>
 		/// Reads a stamp file line by line, validates each stamp and returns the accepted ones, or
-		/// null if reading throws. Passing a consignment id first deletes that consignment's stored
-		/// stamps, so reloading a file for it does not count its own stamps as duplicates.
+		/// null if reading throws. Passing a consignment id leaves that consignment's unboxed stamps
+		/// out of the duplicate check, so reloading a file for it does not count its own stamps as
+		/// duplicates; they are replaced only when UploadStamps stores the new ones.
 		/// </summary>
 		public IEnumerable<StampInfo> LoadStamps(long consignmentId = -1)
 		{
@@ -103,20 +104,16 @@ namespace SolbeTor
 			int version = -1;
 
 			State = LoaderState.Working;
+			ErrorCount = 0;
 			List<StampInfo> ret = new List<StampInfo>();
 			// A null consignment (for example with the default id of -1) turns off the range
 			// check, so any well-formed stamp that is not a duplicate is accepted.
 			ConsignmentInfo consignment = DbManager.GetConsignment(consignmentId);
 
-			if (-1 != consignmentId)
-			{
-				DbManager.DeleteStamps(consignmentId);
-			}
-
-			// The duplicate check compares only against stamps read from the database here, not
-			// against stamps added earlier from the same file. Two equal lines in one file are
-			// both accepted.
-			IEnumerable<StampInfo> dbstamps = DbManager.GetStamps();
+			// The duplicate check compares against the stored stamps, except those that
+			// UploadStamps replaces for this consignment, and against the stamps taken earlier
+			// from the same file.
+			IEnumerable<StampInfo> dbstamps = DbManager.GetStamps().Where(s => s.ConsignmentId != consignmentId || s.BoxId != null).Concat(ret);
 
 			try
 			{
@@ -261,8 +258,7 @@ namespace SolbeTor
 				SetProgress(1);
 
 				List<StampRangeInfo> ranges = new List<StampRangeInfo>();
-				// ErrorCount also includes the abort error and any errors from earlier runs of
-				// this instance, since it is never reset.
+				// ErrorCount also includes the abort error.
 				AddMessage(string.Format(Globalizer._SUBST_StampLoader_Download_Complete_STAMPS_ERRORS, ret.Count, ErrorCount));
 
 				if (ret.Count > 0)
@@ -441,7 +437,8 @@ namespace SolbeTor
 					}
 
 					// Stamps are saved locally only after the server reports success, marked as
-					// synched.
+					// synched, in place of the consignment's unboxed stamps.
+					DbManager.DeleteStamps(ConsignmentId);
 					DbManager.AddStamps(ldused);
 					Logger.Log(Globalizer.ID_StampLoader_Stamps_uploaded_successfully);
 					ret = ldused.Count();

@@ -45,10 +45,11 @@ namespace SolbeTor
                 OmitXmlDeclaration = false
             };
 
-            StringBuilder sb = new StringBuilder();
-            XmlWriter writer = XmlWriter.Create(sb, settings);
+            MemoryStream ms = new MemoryStream();
+            XmlWriter writer = XmlWriter.Create(ms, settings);
             doc.Save(writer);
-            byte[] content_raw = Encoding.UTF8.GetBytes(sb.ToString());
+            writer.Flush();
+            byte[] content_raw = ms.ToArray();
 
             try
             {

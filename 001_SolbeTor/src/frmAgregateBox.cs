@@ -158,6 +158,7 @@ namespace SolbeTor
                     MessageBox.Show(Properties.Globalizer._OLD_STAMPS_NOT_SUPPORTED, Properties.Globalizer._ERROR, MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                     lblScanError.Text = Properties.Globalizer._STAMP_NOT_SUPPORTED;
+                    error = true;
                 }
                 else if (Regex.IsMatch(stamp, Config.NewStampPattern))
                 {
@@ -205,14 +206,14 @@ namespace SolbeTor
                                 }
                                 else
                                 {
-                                    AddStamp(ObjStamp);
-                                    lblScanError.Text = Properties.Globalizer._NO_SIBLINGS;
+                                    error = !AddStamp(ObjStamp);
+                                    if (!error) lblScanError.Text = Properties.Globalizer._NO_SIBLINGS;
                                 }
                             }
                             else
                             {
-                                AddStamp(ObjStamp);
-                                lblScanError.Text = Properties.Globalizer._STAMP_ADDED;
+                                error = !AddStamp(ObjStamp);
+                                if (!error) lblScanError.Text = Properties.Globalizer._STAMP_ADDED;
                             }
                         }
                         else
@@ -249,10 +250,12 @@ namespace SolbeTor
         protected int AddStamps(IEnumerable<StampInfo> stamps)
         {
             // An empty group, or a group whose first stamp has no VBoxId, changes nothing and
-            // returns 0.
+            // returns 0. Only as many stamps as the box still holds are added; the rest of the
+            // group can be scanned one by one later.
             if (!stamps.Any()) return 0;
             var vboxid = stamps.First().VBoxId;
             if (!vboxid.HasValue) return 0;
+            stamps = stamps.Take(Box.Capacity - BoxStamps.Count).ToArray();
 
             foreach (var stamp in stamps)
             {
@@ -266,9 +269,8 @@ namespace SolbeTor
             AllStamps.RemoveAll(s => s.VBoxId == vboxid);
             ObjStamp = null;
             UpdateScannedStamps();
-            // The box closes only when the count equals capacity exactly. For example, with
-            // capacity 10 and 8 stamps already in the box, adding a group of 3 gives 11, and the
-            // box is not closed automatically.
+            // The box closes when the count reaches capacity. For example, with capacity 10 and
+            // 8 stamps already in the box, 2 stamps of a group of 3 are added and the box closes.
             if (BoxStamps.Count == Box.Capacity)
             {
                 CloseBox(Properties.Globalizer.ID_frmAgregateBox_Box_closed);
@@ -276,15 +278,15 @@ namespace SolbeTor
             return stamps.Count();
         }
 
-        protected void AddStamp(StampInfo stamp)
+        protected bool AddStamp(StampInfo stamp)
         {
             // A stamp that already belongs to a box is rejected, and the status text says it was
-            // already scanned. The caller then overwrites that text with its own status.
+            // already scanned. False tells the caller to keep that text as an error.
             if (stamp.BoxId.HasValue)
             {
                 lblScanError.Text = Properties.Globalizer.ID_frmAgregateBox_Stamp_already_been_scanned;
                 lblScanError.Visible = true;
-                return;
+                return false;
             }
             else
             {
@@ -301,6 +303,7 @@ namespace SolbeTor
             {
                 CloseBox(Properties.Globalizer.ID_frmAgregateBox_Box_closed);
             }
+            return true;
         }
 
         protected void UpdateScannedStamps()
@@ -331,8 +334,8 @@ namespace SolbeTor
                 if (infoLabel == null)
                 {
                     infoLabel = new Label { Text = Properties.Globalizer._BOX_HAS_NO_STAMPS, AutoSize = true };
-                    flowScannedStamps.Controls.Add(infoLabel);
                 }
+                flowScannedStamps.Controls.Add(infoLabel);
                 lblScanError.Visible = false;
                 return;
             }

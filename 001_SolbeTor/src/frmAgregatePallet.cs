@@ -78,9 +78,10 @@ namespace SolbeTor
 
         private void ScannerData(string data)
         {
-            OnBoxScanned(data);
-            // Resume only after the box is processed and the grids are refreshed.
-            Config.ScannerListener.ResumeSendingData();
+            // Resume only after the box is processed and the grids are refreshed, even when that
+            // throws.
+            try { OnBoxScanned(data); }
+            finally { Config.ScannerListener.ResumeSendingData(); }
         }
 
         private void frmAgregatePallet_FormClosed(object sender, FormClosedEventArgs e)
@@ -180,7 +181,7 @@ namespace SolbeTor
                         isError = false;
                         Pallet.AddBOx(box);
                         lblScanError.Text = Globalizer.ID_frmAgregatePallet_Box_added;
-                        UpdateInfo();
+                        UpdateInfo(true);
                     }
                     else
                     {
@@ -206,13 +207,14 @@ namespace SolbeTor
             txtBox.Focus();
         }
 
-        protected void UpdateInfo()
+        protected void UpdateInfo(bool boxAdded = false)
         {
             var boxes = Pallet.GetBoxes();
             int boxcount = boxes.Count();
-            // The prompt fires only when the count equals the limit exactly. With a limit of 133
-            // it appears as the 133rd box is added, and not again for later boxes.
-            if (chkLimitCapacity.Checked && numBoxCount.Value == boxcount)
+            // The prompt fires only when a box was just added and the count equals the limit
+            // exactly. With a limit of 133 it appears as the 133rd box is added, and not again
+            // for later boxes or other refreshes.
+            if (boxAdded && chkLimitCapacity.Checked && numBoxCount.Value == boxcount)
             {
                 if (DialogResult.Yes == MessageBox.Show(string.Format(Globalizer._SUBST_PALLET_FILLED_WITH_COUNT_BOXES_CLOSE_PALLET_PROMPT, boxcount), Globalizer._PALLET_FILLED, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {

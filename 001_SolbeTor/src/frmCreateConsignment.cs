@@ -26,6 +26,7 @@ namespace SolbeTor
 		public frmCreateConsignment()
 		{
 			InitializeComponent();
+			ToggleTabsVisibility();
 		}
 
 		public frmCreateConsignment(ProductInfo product)
@@ -268,8 +269,17 @@ namespace SolbeTor
 				Logger.MessageLogged += new Logger.LoggerEventHandler(Logger_MessageLogged);
 				Logger.ErrorLogged += new Logger.LoggerEventHandler(Logger_ErrorLogged);
 				// SendData runs on a worker thread, so it must reach controls only through Invoke;
-				// the log handlers above marshal back via AddError and AddMessage.
-				Task.Factory.StartNew(() => { this.SendData(); });
+				// the log handlers above marshal back via AddError and AddMessage. An exception is
+				// logged and still ends in OnCompleted.
+				Task.Factory.StartNew(() =>
+				{
+					try { this.SendData(); }
+					catch (Exception ex)
+					{
+						Logger.LogError("frmCreateConsignment.SendData", Globalizer._ERROR, ex);
+						this.Invoke(new Action<bool>(OnCompleted), new object[] { false });
+					}
+				});
 			}
 		}
 
@@ -343,15 +353,19 @@ namespace SolbeTor
 		{
 			bool success = false;
 			var apiParams = new Dictionary<string, string>();
+			// This runs on a worker thread, so the entered values are read on the UI thread.
+			string userTag = null, comment = null;
+			DateTime date = DateTime.MinValue;
+			this.Invoke(new Action(() => { userTag = txtUserTag.Text; date = dtpDate.Value; comment = txtComment.Text; }));
 
 			Logger.Log(Globalizer._SENDING_REQUEST);
 
 			apiParams.Add("ean", this.SelectedProduct.EAN);
-			apiParams.Add("usertag", txtUserTag.Text);
+			apiParams.Add("usertag", userTag);
 			// The date is sent as day, month and four-digit year separated by dots, for example
 			// 05.03.2024.
-			apiParams.Add("date", dtpDate.Value.ToString("dd.MM.yyyy"));
-			apiParams.Add("comment", txtComment.Text);
+			apiParams.Add("date", date.ToString("dd.MM.yyyy"));
+			apiParams.Add("comment", comment);
 
 			long consignmentID = -1;
 
@@ -398,7 +412,7 @@ namespace SolbeTor
 					// Finally created the consignment
 					Logger.Log(string.Format(Globalizer._SUBST_ID_frmCreateConsignment_Consignment_created_with_ID, consignmentID));					
 					var ci = new ConsignmentInfo(consignmentID, this.SelectedProduct.EAN,
-						this.SelectedProduct.Name, m_ranges, this.txtUserTag.Text, this.dtpDate.Value, this.txtComment.Text);
+						this.SelectedProduct.Name, m_ranges, userTag, date, comment);
 					// A failed local save is logged as a plain message, not an error, and does not
 					// stop the stamp upload.
 					if (DbManager.AddConsignment(ci))

@@ -112,6 +112,9 @@ namespace SolbeTor
 
         private void frmSendProgress_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Only the user's close hides the window; an application exit or shutdown closes it.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             Visible = false;
             dragged = false;

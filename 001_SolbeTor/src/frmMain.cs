@@ -86,10 +86,9 @@ namespace SolbeTor
                 }
                 idx++;
             }
-            // Sets the selection straight from the stored number after the loop, so it replaces
-            // whatever index the loop picked; the stored value therefore has to be a valid list
-            // index when this runs.
-            lstMenu.SelectedIndex = stored;
+            // Sets the selection again from the checked item after the loop; the item values are
+            // the list indexes.
+            lstMenu.SelectedIndex = (int)selectedItem;
         }
 
         /// <summary>
@@ -166,11 +165,12 @@ namespace SolbeTor
             }
             // Выводим текст
             if (!string.IsNullOrEmpty(item.DisplayName)) {
-                var sf = new StringFormat {
+                using (var sf = new StringFormat {
                     Alignment = StringAlignment.Center,
                     FormatFlags = StringFormatFlags.NoWrap
-                };
-                e.Graphics.DrawString(item.DisplayName, listBox.Font, brush, new Rectangle(0, currTop, listBox.ClientSize.Width, listBox.Font.Height), sf);
+                }) {
+                    e.Graphics.DrawString(item.DisplayName, listBox.Font, brush, new Rectangle(0, currTop, listBox.ClientSize.Width, listBox.Font.Height), sf);
+                }
             }
         }
 
@@ -523,6 +523,9 @@ namespace SolbeTor
 
         private void btnCons_LoadStampsFromServer_Click(Object sender, EventArgs e) {
             if (MessageBox.Show(Globalizer.ID_frmMain_WARNING_All_loaded_stamps_will_be_replaced, Globalizer._WARNING, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes) {
+                return;
+            }
+            if (dgvConsignments.SelectedRows.Count == 0) {
                 return;
             }
             ConsignmentInfo cons = (ConsignmentInfo)dgvConsignments.SelectedRows[0].DataBoundItem;
@@ -953,9 +956,9 @@ namespace SolbeTor
             }
 
             frmLoggerView.Instance.Show();
-            // The checkbox value is read when the lambda runs on the worker thread, not when the
-            // button is clicked.
-            Task.Factory.StartNew(() => { DbManager.SendAgregateResult(chkDeleteAfterSend.Checked); });
+            // The checkbox value is read when the button is clicked, not on the worker thread.
+            bool deleteAfterSend = chkDeleteAfterSend.Checked;
+            Task.Factory.StartNew(() => { DbManager.SendAgregateResult(deleteAfterSend); });
         }
 
         #endregion

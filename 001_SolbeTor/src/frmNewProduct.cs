@@ -18,29 +18,32 @@ namespace SolbeTor
         private void btnOK_Click(object sender, EventArgs e)
         {
             frmLoggerView.Instance.Show();
+            // The values are read here, on the UI thread, before the form closes.
+            string ean = txtEAN.Text, name = txtProdname.Text, alcCode = txtAlcCode.Text;
             
             Task.Factory.StartNew(() =>
             {
-                SendCommand();
+                try { SendCommand(ean, name, alcCode); }
+                catch (Exception ex) { Logger.LogError(nameof(frmNewProduct), Globalizer._ERROR, ex); }
             });
             DialogResult = DialogResult.OK;
         }
 
-        private void SendCommand()
+        private void SendCommand(string ean, string name, string alcCode)
         {
             Logger.Log(Globalizer._SENDING_REQUEST);
 
-            var prms = new Dictionary<string, string> { { "ean", txtEAN.Text }, { "name", txtProdname.Text } };
+            var prms = new Dictionary<string, string> { { "ean", ean }, { "name", name } };
 
-            if (!string.IsNullOrEmpty(txtAlcCode.Text))
+            if (!string.IsNullOrEmpty(alcCode))
             {
-                prms.Add("alccode", txtAlcCode.Text);
+                prms.Add("alccode", alcCode);
             }
 
             var res = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.CreateProduct, prms));
             if (res.Result == ApiResponse.ResultCodes._SUCCESS)
             {
-                DbManager.AddProduct(new ProductInfo(txtEAN.Text, txtProdname.Text, txtAlcCode.Text));
+                DbManager.AddProduct(new ProductInfo(ean, name, alcCode));
             }
 
             Logger.Log(string.Format("Результат запроса: {0}.", res.Result));

@@ -381,7 +381,7 @@ namespace SolbeTor
             }
             // Unchecked means either _00 (from the waybill) or _04 (new). Partially checked boxes
             // do not block closing the pallet.
-            int cnt = m_boxes.Where(box => box.PalletBarcode.Equals(m_currentPallet) &&
+            int cnt = m_boxes.Where(box => m_currentPallet.Equals(box.PalletBarcode) &&
                                            (box.CheckState == AggrTask.CheckState._04_NewItemUnchecked || box.CheckState == AggrTask.CheckState._00_Unchecked)).Count();
             if(cnt > 0)
             {
@@ -636,11 +636,11 @@ namespace SolbeTor
         }
 
         /// <summary>
-        /// This runs on both checking and unchecking, and either way it moves to the skipped stage.
+        /// Checking moves to the skipped stage; unchecking goes back to pallet scanning.
         /// </summary>
         private void chkSkipPallet_CheckedChanged(object sender, EventArgs e)
         {
-            CurrentStage = CheckStages._02c_PalletCheckSkipped;
+            CurrentStage = chkSkipPallet.Checked ? CheckStages._02c_PalletCheckSkipped : CheckStages._01_ScanPallet;
         }
         #endregion
 
@@ -916,10 +916,7 @@ namespace SolbeTor
             {
                 OnStampScanned(data);
             }
-            else
-            {
-                return;
-            }
+            // A scan that no text box takes is dropped; sending resumes either way.
             if (Config.ScannerListener != null)
             {
                 Config.ScannerListener.ResumeSendingData();

@@ -50,6 +50,11 @@ namespace dalvevel
                         {
                             Directory.CreateDirectory(unp_dir);
                         }
+                        // A folder entry has no file name; its folder was created above.
+                        if (file.Name.Length == 0)
+                        {
+                            continue;
+                        }
                         file.ExtractToFile(target, true);
                     }
                 }
