@@ -61,7 +61,7 @@ namespace SolbeTor.Tests
             Assert.Contains("6, 30, 40", File.ReadAllLines(dump));
             Assert.True(DbManager.Shrink() >= 0);
 
-            DbManager.CleanEveryting();
+            DbManager.CleanEverything();
             Assert.Empty(DbManager.GetProducts());
             Assert.Empty(DbManager.GetConsignments());
             Assert.Equal(0, DbManager.FindRangeCollisions(10, 20));

@@ -49,7 +49,7 @@ namespace SolbeTor.Tests
             var pallet = new PalletInfo { Id = 9, Barcode = "00000000000020000000000009" };
             pallet.Update();
             var box = PackedBox(5, 1, 1);
-            pallet.AddBOx(box);
+            pallet.AddBox(box);
             Assert.True(pallet.Close());
             Assert.Single(pallet.GetBoxes());
 

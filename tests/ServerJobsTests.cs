@@ -118,7 +118,7 @@ namespace SolbeTor.Tests
                 new StampInfo { SerNum = n, Version = 2, NewStamp = TestEnv.NewCode(n), ConsignmentId = 1, BoxId = box.Id, State = DbManager.DbSyncState.LocalOnly }.Update();
             box.PackDate = DateTime.Now;
             box.State = DbManager.DbSyncState.LocalOnly;
-            pallet.AddBOx(box);
+            pallet.AddBox(box);
             pallet.Close();
         }
 

@@ -44,7 +44,7 @@ namespace SolbeTor
         private const string _passAtt = "pass";
         private const string _serverAtt = "server";
         private const string _portAtt = "port";
-        private const string _commadAtt = "command";
+        private const string _commandAtt = "command";
         private const string _settingLastMenuItem = "lastmenuitem";
         private const string _settingLastOpenedFolder = "lastopenedfolder";
         private const string _settingRememberPassword = "rememberpassword";
@@ -54,7 +54,7 @@ namespace SolbeTor
         private const int _defaultMaxConsignmentSize = 5000;
         private const string _defaultNewStampPattern = @"^[0-9]{14}[0-9A-Z]{136}$";
         private const string _defaultPDFPattern = @"^[A-Z0-9]{68}$";
-        private const string _defatulDatamatrixPattern = @"^\d{3}-\d{29,30}$";
+        private const string _defaultDatamatrixPattern = @"^\d{3}-\d{29,30}$";
         private const string _settingUseDefaultServer = "usedefaultserver";
         private const string _settingUseProxy = "useproxy";
         private const string _settingLang = "language";
@@ -240,7 +240,7 @@ namespace SolbeTor
                 string val = GetValue(_settingPatternDM);
                 if (val == null)
                 {
-                    val = _defatulDatamatrixPattern;
+                    val = _defaultDatamatrixPattern;
                     SetValue(_settingPatternDM, val);
                 }
                 return val;
@@ -330,7 +330,7 @@ namespace SolbeTor
         }
 
 
-        internal static string Action { get { return GetAtt(ConnectionNode, _commadAtt); } set { SetAtt(ConnectionNode, _commadAtt, value); } }
+        internal static string Action { get { return GetAtt(ConnectionNode, _commandAtt); } set { SetAtt(ConnectionNode, _commandAtt, value); } }
 
         internal static int LastMenuItem
         {
@@ -692,7 +692,7 @@ namespace SolbeTor
             ProxyPort = 0;
             NewStampPattern = _defaultNewStampPattern;
             PDFPattern = _defaultPDFPattern;
-            DataMatrixPattern = _defatulDatamatrixPattern;
+            DataMatrixPattern = _defaultDatamatrixPattern;
             CheckStampContinuity = false;
             Language = null;
             PalletCapLimit = 133;

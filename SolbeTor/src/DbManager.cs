@@ -612,8 +612,8 @@ namespace SolbeTor
 					{
 						int inserted = 0;
 						int updated = 0;
+						int received = 0;
 						int skipped = 0;
-						int deleted = 0;
 						int removedcount = 0;
 
 						var col = db.GetCollection<AggrTask>(COLLECTIONNAMES.AggrWaybills);
@@ -632,9 +632,7 @@ namespace SolbeTor
 						List<Guid> tasks = col.FindAll().Select(b => b.TaskId).ToList();
 						foreach (XmlElement item in response.DataReceived.SelectNodes("item").OfType<XmlElement>())
 						{
-							// Counts every received item, so this holds the total received rather
-							// than a skip count.
-							skipped++;
+							received++;
 							AggrTask task = AggrTask.ParseXmlListItem(item);
 							if (task != null)
 							{
@@ -665,8 +663,8 @@ namespace SolbeTor
                             OnDbChanged(COLLECTIONNAMES.AggrWaybills);
 
 						// Arguments go in the order received, added, updated, skipped, removed;
-						// deleted is never incremented, so nothing is counted as skipped.
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, deleted, removedcount));
+						// skipped is never incremented, so nothing is counted as skipped.
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, received, inserted, updated, skipped, removedcount));
 					}
 				}
 				catch (Exception ex)
@@ -760,9 +758,9 @@ namespace SolbeTor
 									throw new Exception(Properties.Globalizer.ID_dbManager_Error_parsing_capacity_attribute);
 
 								string palletbarcode = box.Attributes["pallet"]?.Value;
-								string consitnment = box.Attributes["consitnment"]?.Value;
+								string consignment = box.Attributes["consitnment"]?.Value;
 
-								AggrBox _box = new AggrBox(task.TaskId, barcode, alccode, palletbarcode, consitnment);
+								AggrBox _box = new AggrBox(task.TaskId, barcode, alccode, palletbarcode, consignment);
 								boxes.Add(_box);
                                 boxcount++;
 
@@ -771,13 +769,13 @@ namespace SolbeTor
 								{
 									foreach (XmlElement stampitem in stampelem.SelectNodes("code"))
 									{
-										string barcode2 = stampitem.InnerText;
-										if (string.IsNullOrEmpty(barcode2))
+										string code = stampitem.InnerText;
+										if (string.IsNullOrEmpty(code))
 											throw new Exception(string.Format(Properties.Globalizer._SUBST_DbManager_Box_BOXBARCODE_has_empty_stamp, _box.Barcode));
 
 										// Stamps link to their box by barcode only, with no
 										// numeric box id.
-										AggrStamp _stamp = new AggrStamp(task.TaskId, barcode2, null, _box.Barcode);
+										AggrStamp _stamp = new AggrStamp(task.TaskId, code, null, _box.Barcode);
 										stamps.Add(_stamp);
                                         stampcount++;
 									}
@@ -840,12 +838,12 @@ namespace SolbeTor
 					data.Add($"st:{_stamp.Code}", $"{_stamp.BoxBarcode}#{_stamp.CheckState}");
 
 				Logger.Log(Properties.Globalizer._SENDING_REQUEST);
-				var response2 = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.CheckJobCompleted, data));
-				if (response2 == null)
+				var response = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.CheckJobCompleted, data));
+				if (response == null)
 					return;
 
 				Logger.Log(Properties.Globalizer._SERVER_REPLIED);
-				switch (response2.Result)
+				switch (response.Result)
 				{
 					case ApiResponse.ResultCodes.XML_AUTH_ERROR:
 						Logger.LogError(Properties.Globalizer._SERVER_RESPONSE, Properties.Globalizer._INVALID_LOGIN_PASS); break;
@@ -940,12 +938,12 @@ namespace SolbeTor
 						int inserted = 0;
 						int updated = 0;
 						int failed = 0;
-						int skipped = 0;
+						int received = 0;
 						int removedcount = 0;
 
 						foreach (XmlElement item in response.DataReceived.SelectNodes("item").OfType<XmlElement>())
 						{
-							skipped++;
+							received++;
 							ConsignmentInfo cons = ConsignmentInfo.ParseXmlItem(item);
 							if (cons != null)
 							{
@@ -981,7 +979,7 @@ namespace SolbeTor
 						if (inserted > 0 || updated > 0)
                             OnDbChanged(COLLECTIONNAMES.Consignments);
 
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, failed, removedcount));
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, received, inserted, updated, failed, removedcount));
 					}
 				}
 				catch (Exception ex)
@@ -1022,25 +1020,25 @@ namespace SolbeTor
 
 						// Local EANs, minus the mixed-content entry; those the reply does not
 						// mention are deleted after the loop.
-						List<string> cons_ids = _cont.FindAll().Select(c => c.EAN).Where(c => c != "0000000000000").ToList();
+						List<string> eans = _cont.FindAll().Select(c => c.EAN).Where(c => c != "0000000000000").ToList();
 
 						int updated = 0;
 						int inserted = 0;
 						int failed = 0;
-						int skipped = 0;
+						int received = 0;
 						int removedcount = 0;
 
 						foreach (XmlElement item in response.DataReceived.SelectNodes("item").OfType<XmlElement>())
 						{
-							skipped++;
+							received++;
 							ProductInfo pi = ProductInfo.ParseXmlItem(item);
 							if (pi != null)
 							{
-								if (cons_ids.Contains(pi.EAN))
+								if (eans.Contains(pi.EAN))
 								{
 									if (_cont.Update(pi.EAN, pi))
 										updated++; else failed++;
-									cons_ids.Remove(pi.EAN);
+									eans.Remove(pi.EAN);
 								}
 								else
 								{
@@ -1052,7 +1050,7 @@ namespace SolbeTor
 								failed++;
 						}
 
-						foreach (var i in cons_ids)
+						foreach (var i in eans)
 						{
 							_cont.Delete(i);
 							removedcount++;
@@ -1066,7 +1064,7 @@ namespace SolbeTor
                             OnDbChanged(COLLECTIONNAMES.Products);
 						}
 
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, failed, removedcount));
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, received, inserted, updated, failed, removedcount));
 					}
 				}
 				catch (Exception ex)
@@ -1105,32 +1103,32 @@ namespace SolbeTor
 					{
 						var _cont = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
 
-						List<long> cons_ids = consignmentid == null
+						List<long> box_ids = consignmentid == null
 							? _cont.FindAll().Select(b => b.Id).ToList()
 							: _cont.FindAll().Where(b => b.ConsignmentId == consignmentid).Select(b => b.Id).ToList();
 
 						int updated = 0;
 						int inserted = 0;
 						int failed = 0;
-						int skipped = 0;
+						int received = 0;
 						int removedcount = 0;
 
 						foreach (XmlElement item in response.DataReceived.SelectNodes("item").OfType<XmlElement>())
 						{
-							skipped++;
-							BoxInfo cons = BoxInfo.ParseXmlItem(item);
-							if (cons != null)
+							received++;
+							BoxInfo box = BoxInfo.ParseXmlItem(item);
+							if (box != null)
 							{
 								// Boxes already stored are never overwritten by the server copy,
 								// which keeps local packing state; they are counted as failed.
-								if (cons_ids.Contains(cons.Id))
+								if (box_ids.Contains(box.Id))
 								{
 									failed++;
-									cons_ids.Remove(cons.Id);
+									box_ids.Remove(box.Id);
 								}
 								else
 								{
-									_cont.Insert(cons.Id, cons);
+									_cont.Insert(box.Id, box);
 									inserted++;
 								}
 							}
@@ -1138,7 +1136,7 @@ namespace SolbeTor
 								failed++;
 						}
 
-						foreach (var i in cons_ids)
+						foreach (var i in box_ids)
 						{
 							_cont.Delete(i);
 							removedcount++;
@@ -1147,7 +1145,7 @@ namespace SolbeTor
 						if (inserted > 0)
                             OnDbChanged(COLLECTIONNAMES.Boxes);
 
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, failed, removedcount));
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, received, inserted, updated, failed, removedcount));
 					}
 				}
 				catch (Exception ex)
@@ -1182,28 +1180,28 @@ namespace SolbeTor
 					{
 						var _cont = db.GetCollection<PalletInfo>(COLLECTIONNAMES.Pallets);
 
-						List<long> cons_ids = _cont.FindAll().Select(b => b.Id).ToList();
+						List<long> pallet_ids = _cont.FindAll().Select(b => b.Id).ToList();
 
 						int updated = 0;
 						int inserted = 0;
 						int failed = 0;
-						int skipped = 0;
+						int received = 0;
 						int removedcount = 0;
 
 						foreach (XmlElement item in response.DataReceived.SelectNodes("item").OfType<XmlElement>())
 						{
-							skipped++;
-							PalletInfo cons = PalletInfo.ParseXmlItem(item);
-							if (cons != null)
+							received++;
+							PalletInfo pallet = PalletInfo.ParseXmlItem(item);
+							if (pallet != null)
 							{
-								if (cons_ids.Contains(cons.Id))
+								if (pallet_ids.Contains(pallet.Id))
 								{
 									failed++;
-									cons_ids.Remove(cons.Id);
+									pallet_ids.Remove(pallet.Id);
 								}
 								else
 								{
-									_cont.Insert(cons.Id, cons);
+									_cont.Insert(pallet.Id, pallet);
 									inserted++;
 								}
 							}
@@ -1214,7 +1212,7 @@ namespace SolbeTor
 						if (inserted > 0)
                             OnDbChanged(COLLECTIONNAMES.Pallets);
 
-						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, skipped, inserted, updated, failed, removedcount));
+						Logger.Log(string.Format(Properties.Globalizer._SUBST_RECEIVED_ADDED_UPDATED_SKIPPED_DELETED, received, inserted, updated, failed, removedcount));
 					}
 				}
 				catch (Exception ex)
@@ -1325,7 +1323,7 @@ namespace SolbeTor
 				return db.Rebuild();
 		}
 
-		internal static long CleanEveryting()
+		internal static long CleanEverything()
 		{
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
@@ -1456,11 +1454,11 @@ namespace SolbeTor
 			Logger.Log($"AGREGATE: Pallets: {__pallets.Count()}, Boxes: {__boxes.Count()}, Stamps: {__stmps.Count()}");
 
 			Logger.Log(Properties.Globalizer._SENDING_REQUEST);
-			var response2 = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.Agregate, data));
-			if (response2 == null)
+			var response = Transport.SendCommand(new ApiCommand(ApiCommand.ClientApiCommands.Agregate, data));
+			if (response == null)
 				return;
 
-			switch (response2.Result)
+			switch (response.Result)
 			{
 				case ApiResponse.ResultCodes.XML_AUTH_ERROR:
 					Logger.LogError(Properties.Globalizer._SERVER_RESPONSE, Properties.Globalizer._INVALID_LOGIN_PASS); break;

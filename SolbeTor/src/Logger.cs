@@ -64,7 +64,7 @@ namespace SolbeTor
             ErrorLogged?.Invoke(e);
         }
 
-        internal static void OnMesageLogged(LoggerEventArgs e)
+        internal static void OnMessageLogged(LoggerEventArgs e)
         {
             e.Timestamp = DateTime.Now;
             MessageLogged?.Invoke(e);
@@ -72,7 +72,7 @@ namespace SolbeTor
 
         internal static void Log(string message)
         {
-            OnMesageLogged(new LoggerEventArgs { Message = message });
+            OnMessageLogged(new LoggerEventArgs { Message = message });
             message = TimeStamp() + "  " + message.Replace("\n", "\n\t");
             WriteMessage(message);
         }

@@ -14,14 +14,14 @@ namespace SolbeTor
         [STAThread]
         static int Main()
         {
-            string xx_lang_path = Path.Combine(Application.StartupPath, "en");
+            string en_lang_path = Path.Combine(Application.StartupPath, "en");
             string upd_dll = Path.Combine(Application.StartupPath, "dalvevel.resources.dll");
             string client_dll = Path.Combine(Application.StartupPath, "SolbeTor.resources.dll");
-            string new_upd_dll_path = Path.Combine(xx_lang_path, "dalvevel.resources.dll");
-            string new_client_dll_path = Path.Combine(xx_lang_path, "SolbeTor.resources.dll");
-            if (!Directory.Exists(xx_lang_path) && File.Exists(upd_dll) && File.Exists(client_dll))
+            string new_upd_dll_path = Path.Combine(en_lang_path, "dalvevel.resources.dll");
+            string new_client_dll_path = Path.Combine(en_lang_path, "SolbeTor.resources.dll");
+            if (!Directory.Exists(en_lang_path) && File.Exists(upd_dll) && File.Exists(client_dll))
             {
-                Directory.CreateDirectory(xx_lang_path);
+                Directory.CreateDirectory(en_lang_path);
                 File.Move(upd_dll, new_upd_dll_path);
                 File.Move(client_dll, new_client_dll_path);
 

@@ -351,19 +351,19 @@ namespace SolbeTor
 
 			Logger.Log(Globalizer.ID_StampLoader_Uploading_stamps_preparing_request);
 
-			List<StampInfo> ldused = stamps.ToList();
+			List<StampInfo> sortedStamps = stamps.ToList();
 			// Sorted so that "first" is the lowest serial number.
-			ldused.Sort();
+			sortedStamps.Sort();
 
 			request = new Dictionary<string, string>
 			{
 				{ "consignmentid", ConsignmentId.ToString() },
 				{ "ean", SelectedProduct.EAN },
-				{ "first", ldused.First().SerNum.ToString() },
-				{ "count", ldused.Count().ToString() }
+				{ "first", sortedStamps.First().SerNum.ToString() },
+				{ "count", sortedStamps.Count().ToString() }
 			};
 
-			foreach (StampInfo stamp in ldused)
+			foreach (StampInfo stamp in sortedStamps)
 			{
 				// These assignments change the caller's objects even when the upload later fails.
 				stamp.ConsignmentId = ConsignmentId;
@@ -431,7 +431,7 @@ namespace SolbeTor
 				}
 				else if (response.Result == ApiResponse.ResultCodes._SUCCESS)
 				{
-					foreach (StampInfo stamp in ldused)
+					foreach (StampInfo stamp in sortedStamps)
 					{
 						stamp.State = DbManager.DbSyncState.Synched;
 					}
@@ -439,9 +439,9 @@ namespace SolbeTor
 					// Stamps are saved locally only after the server reports success, marked as
 					// synched, in place of the consignment's unboxed stamps.
 					DbManager.DeleteStamps(ConsignmentId);
-					DbManager.AddStamps(ldused);
+					DbManager.AddStamps(sortedStamps);
 					Logger.Log(Globalizer.ID_StampLoader_Stamps_uploaded_successfully);
-					ret = ldused.Count();
+					ret = sortedStamps.Count();
 				}
 			}
 

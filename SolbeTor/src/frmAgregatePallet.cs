@@ -179,7 +179,7 @@ namespace SolbeTor
                     if (box.PackDate.HasValue)
                     {
                         isError = false;
-                        Pallet.AddBOx(box);
+                        Pallet.AddBox(box);
                         lblScanError.Text = Globalizer.ID_frmAgregatePallet_Box_added;
                         UpdateInfo(true);
                     }

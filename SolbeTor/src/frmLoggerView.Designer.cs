@@ -97,7 +97,7 @@ namespace SolbeTor
             this.Controls.Add(this.btnClear);
             this.Name = "frmLoggerView";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSendProgress_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLoggerView_FormClosing);
             this.LocationChanged += new System.EventHandler(this.frmLoggerView_LocationChanged);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMessages)).EndInit();
             this.ResumeLayout(false);

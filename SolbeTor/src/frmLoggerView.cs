@@ -110,7 +110,7 @@ namespace SolbeTor
             }
         }
 
-        private void frmSendProgress_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmLoggerView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only the user's close hides the window; an application exit or shutdown closes it.
             if (e.CloseReason != CloseReason.UserClosing)

@@ -24,8 +24,8 @@ namespace SolbeTor
 
         private frmAgregateBox m_frm_AgregateBox;
         private frmAgregatePallet m_frm_AgregatePallet;
-        private frmVerifyWaybill m_frm_CheckWaybill;
-        private TextBox EnteredCheckBox;
+        private frmVerifyWaybill m_frm_VerifyWaybill;
+        private TextBox EnteredTextBox;
         private PalletInfo _selectedPalletForAgregation;
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace SolbeTor
             }
             // Clears the scan target so data arriving during the switch is not routed to a text
             // box on a hidden panel.
-            EnteredCheckBox = null;
+            EnteredTextBox = null;
 
             switch (cmi.Value) {
                 case UI.CustomMenuItem.MenuItems.Consignments:
@@ -319,10 +319,10 @@ namespace SolbeTor
         /// ChildForm_Closed resumes it.
         /// </summary>
         private void ScannerData(String datareceived) {
-            if (EnteredCheckBox == txtScan) {
+            if (EnteredTextBox == txtScan) {
                 OnScan(datareceived);
                 Config.ScannerListener.ResumeSendingData();
-            } else if (EnteredCheckBox == txtSelectedPallet) {
+            } else if (EnteredTextBox == txtSelectedPallet) {
                 PalletScanned(datareceived);
                 Config.ScannerListener.ResumeSendingData();
             }
@@ -674,7 +674,7 @@ namespace SolbeTor
         #region Агрегация
 
         private void SetupControlsForScan(bool KeepMessage = false) {
-            EnteredCheckBox = txtScan;
+            EnteredTextBox = txtScan;
             ToggleSelectedPalletPanels();
             txtScan.Focus();
             if (!KeepMessage) {
@@ -832,9 +832,9 @@ namespace SolbeTor
                 SetupControlsForScan(false);
             } else if (frm == m_frm_AgregatePallet) {
                 SetupControlsForScan(false);
-            } else if (frm == m_frm_CheckWaybill) {
+            } else if (frm == m_frm_VerifyWaybill) {
                 // обновим список справок по окончании обработки накладной
-                if (m_frm_CheckWaybill.NeedsRefresh) {
+                if (m_frm_VerifyWaybill.NeedsRefresh) {
                     FillAggrTasks(true);
                 }
             }
@@ -856,7 +856,7 @@ namespace SolbeTor
         }
 
         private void txt_Enter(Object sender, EventArgs e) {
-            EnteredCheckBox = (TextBox)sender;
+            EnteredTextBox = (TextBox)sender;
         }
 
         private void chkDeagregate_CheckedChanged(Object sender, EventArgs e) {
@@ -1041,15 +1041,15 @@ namespace SolbeTor
                 }
             }
 
-            m_frm_CheckWaybill = new frmVerifyWaybill(task);
+            m_frm_VerifyWaybill = new frmVerifyWaybill(task);
 
             Hide();
             if (Config.ScannerListener != null) {
                 Config.ScannerListener.DataReceived -= Scanner_DataReceived;
                 Config.ScannerListener.SuspendSendingData();
             }
-            m_frm_CheckWaybill.FormClosed += ChildForm_Closed;
-            m_frm_CheckWaybill.Show();
+            m_frm_VerifyWaybill.FormClosed += ChildForm_Closed;
+            m_frm_VerifyWaybill.Show();
         }
     
 
@@ -1257,11 +1257,11 @@ namespace SolbeTor
             // if Shrink throws.
             this.Enabled = false;
             try {
-                long dh = DbManager.Shrink();
+                long released = DbManager.Shrink();
                 this.Cursor = Cursors.Default;
 
                 MessageBox.Show(
-                    string.Format(Globalizer._SUBST_frmMain_Packing_freed_RESULT_bytes, dh),
+                    string.Format(Globalizer._SUBST_frmMain_Packing_freed_RESULT_bytes, released),
                     Globalizer.ID_frmMain_Pack_database,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information,
@@ -1313,12 +1313,12 @@ namespace SolbeTor
             this.Cursor = Cursors.WaitCursor;
             
             // Runs on the UI thread, so the window stays unresponsive until the clean finishes.
-            long dh = DbManager.CleanEveryting();
+            long released = DbManager.CleanEverything();
 
             this.Cursor = Cursors.Default;
 
             MessageBox.Show(
-                string.Format(Globalizer._SUBST_frmMain_Cleared_db_released_RESULT_bytes, dh),
+                string.Format(Globalizer._SUBST_frmMain_Cleared_db_released_RESULT_bytes, released),
                 Globalizer.ID_frmMain_Clear_db,
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Information,

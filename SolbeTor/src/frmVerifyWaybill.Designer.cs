@@ -470,9 +470,9 @@ namespace SolbeTor
             this.Controls.Add(this.lblWaybillDateNumber);
             this.Controls.Add(this.lblCheckWaybillFormTitle);
             this.Name = "frmCheckWaybill";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmCheckWaybill_FormClosed);
-            this.Load += new System.EventHandler(this.frmCheckWaybill_Load);
-            this.Shown += new System.EventHandler(this.frmCheckWaybill_Shown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmVerifyWaybill_FormClosed);
+            this.Load += new System.EventHandler(this.frmVerifyWaybill_Load);
+            this.Shown += new System.EventHandler(this.frmVerifyWaybill_Shown);
             this.outerSplitter.Panel1.ResumeLayout(false);
             this.outerSplitter.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.outerSplitter)).EndInit();

@@ -122,7 +122,7 @@ namespace SolbeTor
         /// <summary>
         /// Fills the waybill header and statistics, then chooses the starting stage.
         /// </summary>
-        private void frmCheckWaybill_Load(object sender, EventArgs e)
+        private void frmVerifyWaybill_Load(object sender, EventArgs e)
         {
             FillCheckItemsData();
             // Null or empty pallet barcodes are not counted, so boxes without a pallet do not
@@ -825,8 +825,8 @@ namespace SolbeTor
                     m_CheckItems.Remove(listItem);
                 }
             }
-            int checkCits = flowLayoutForPalletsList.Controls.OfType<Panel>().Count() + flowLayoutForBoxesList.Controls.OfType<Panel>().Count();
-            btnFinishVerification.Enabled = (checkCits == 0);      // активировать кнопку по завершению проверки, когда список пустой
+            int checkItemCount = flowLayoutForPalletsList.Controls.OfType<Panel>().Count() + flowLayoutForBoxesList.Controls.OfType<Panel>().Count();
+            btnFinishVerification.Enabled = (checkItemCount == 0);      // активировать кнопку по завершению проверки, когда список пустой
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace SolbeTor
         /// <summary>
         /// Unsubscribes so that the shared listener does not keep calling a closed form.
         /// </summary>
-        private void frmCheckWaybill_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmVerifyWaybill_FormClosed(object sender, FormClosedEventArgs e)
         {
             if(Config.ScannerListener != null)
             {
@@ -932,7 +932,7 @@ namespace SolbeTor
         /// Sending resumes only once the form is visible, so scans are not routed before the
         /// controls can take them.
         /// </summary>
-        private void frmCheckWaybill_Shown(object sender, EventArgs e)
+        private void frmVerifyWaybill_Shown(object sender, EventArgs e)
         {
             if (Config.ScannerListener != null)
             {

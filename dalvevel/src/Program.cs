@@ -23,15 +23,15 @@ namespace dalvevel
             if (args.Length == 1)
             {
                 var me = Application.ExecutablePath;
-                var d = Path.Combine(Application.StartupPath, "_dalvevel.exe");
-                if (File.Exists(d))
+                var copy = Path.Combine(Application.StartupPath, "_dalvevel.exe");
+                if (File.Exists(copy))
                 {
-                    File.Delete(d);
+                    File.Delete(copy);
                 }
-                File.Copy(me, d);
+                File.Copy(me, copy);
                 try
                 {
-                    Process.Start(d, $"{args[0]} /update");
+                    Process.Start(copy, $"{args[0]} /update");
                 }
                 catch (Exception e)
                 {
@@ -45,11 +45,11 @@ namespace dalvevel
                 {
                     return 2;
                 }
-                bool eroar = false;
-                while (!eroar)
+                bool is_only_instance = false;
+                while (!is_only_instance)
                 {
-                    using (new Mutex(true, "8dc1ddb4-e077-48fb-9f8c-ad75164440a8", out eroar)) { }
-                    if (eroar)
+                    using (new Mutex(true, "8dc1ddb4-e077-48fb-9f8c-ad75164440a8", out is_only_instance)) { }
+                    if (is_only_instance)
                     {
                         break;
                     }

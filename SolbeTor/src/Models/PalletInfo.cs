@@ -25,7 +25,7 @@ namespace SolbeTor.Models
         /// <summary>
         /// Puts the box on this pallet and saves it.
         /// </summary>
-        public void AddBOx(BoxInfo box)
+        public void AddBox(BoxInfo box)
         {
             box.PalletId = Id;
             box.Update();
