@@ -63,63 +63,63 @@ namespace SolbeTor
     /// </summary>
     internal static string GetCommandString(ClientApiCommands cmd)
     {
-      if ((ClientApiCommands.CreateConsignment == cmd))
+      if (ClientApiCommands.CreateConsignment == cmd)
       {
         return ApiCmdStrings.STR_CREATE_CONSIGNMENT;
       }
-      else if ((ClientApiCommands.CreateProduct == cmd))
+      else if (ClientApiCommands.CreateProduct == cmd)
       {
         return ApiCmdStrings.STR_CREATE_PRODUCT;
       }
-      else if ((ClientApiCommands.GetConsignments == cmd))
+      else if (ClientApiCommands.GetConsignments == cmd)
       {
         return ApiCmdStrings.STR_GET_CONSIGNMENTS;
       }
-      else if ((ClientApiCommands.GetPallets == cmd))
+      else if (ClientApiCommands.GetPallets == cmd)
       {
         return ApiCmdStrings.STR_GET_PALLETS;
       }
-      else if ((ClientApiCommands.GetBoxes == cmd))
+      else if (ClientApiCommands.GetBoxes == cmd)
       {
         return ApiCmdStrings.STR_GET_BOXES;
       }
-      else if ((ClientApiCommands.GetStamps == cmd))
+      else if (ClientApiCommands.GetStamps == cmd)
       {
         return ApiCmdStrings.STR_GET_STAMPS;
       }
-      else if ((ClientApiCommands.GetProducts == cmd))
+      else if (ClientApiCommands.GetProducts == cmd)
       {
         return ApiCmdStrings.STR_GET_PRODUCTS;
       }
-      else if ((ClientApiCommands.GetUserInfo == cmd))
+      else if (ClientApiCommands.GetUserInfo == cmd)
       {
         return ApiCmdStrings.STR_GET_USER_INFO;
       }
-      else if ((ClientApiCommands.ReserveBoxes == cmd))
+      else if (ClientApiCommands.ReserveBoxes == cmd)
       {
         return ApiCmdStrings.STR_RESERVE_BOXES;
       }
-      else if ((ClientApiCommands.ReservePallets == cmd))
+      else if (ClientApiCommands.ReservePallets == cmd)
       {
         return ApiCmdStrings.STR_RESERVE_PALLETS;
       }
-      else if ((ClientApiCommands.UploadStamps == cmd))
+      else if (ClientApiCommands.UploadStamps == cmd)
       {
         return ApiCmdStrings.STR_UPLOAD_STAMPS;
       }
-      else if ((ClientApiCommands.Agregate == cmd))
+      else if (ClientApiCommands.Agregate == cmd)
       {
         return ApiCmdStrings.STR_AGREGATE;
       }
-      else if ((ClientApiCommands.GetCheckJobs == cmd))
+      else if (ClientApiCommands.GetCheckJobs == cmd)
       {
         return ApiCmdStrings.STR_GET_CHECK_JOBS;
       }
-      else if ((ClientApiCommands.GetWaybill == cmd))
+      else if (ClientApiCommands.GetWaybill == cmd)
       {
         return ApiCmdStrings.STR_GET_WAYBILL;
       }
-      else if ((ClientApiCommands.CheckJobCompleted == cmd))
+      else if (ClientApiCommands.CheckJobCompleted == cmd)
       {
         return ApiCmdStrings.STR_CHECK_JOB_COMPLETED;
       }

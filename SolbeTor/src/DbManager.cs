@@ -59,8 +59,8 @@ namespace SolbeTor
 			using (StreamWriter sd = new StreamWriter(new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None)))
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
-				ILiteCollection<ConsignmentInfo> __cons = db.GetCollection<ConsignmentInfo>("Consignments");
-				ILiteCollection<StampRangeInfo> __consrange = db.GetCollection<StampRangeInfo>("Ranges");
+				ILiteCollection<ConsignmentInfo> __cons = db.GetCollection<ConsignmentInfo>(COLLECTIONNAMES.Consignments);
+				ILiteCollection<StampRangeInfo> __consrange = db.GetCollection<StampRangeInfo>(COLLECTIONNAMES.Ranges);
 
 				sd.WriteLine("Consignments: Id, EAN, UserTag, Quantity, Date:");
 				foreach (var c in __cons.FindAll())
@@ -71,15 +71,15 @@ namespace SolbeTor
 					sd.WriteLine($"{r.ConsignmentId}, {r.First}, {r.Last}");
 
 				sd.WriteLine("\nStamps: Sernum, ConsignmentId, BoxId, NewStamps, PDF, DataMatrix:");
-				foreach (var s in db.GetCollection<StampInfo>("Stamps").FindAll())
+				foreach (var s in db.GetCollection<StampInfo>(COLLECTIONNAMES.Stamps).FindAll())
 				    sd.WriteLine($"{s.SerNum}, {s.ConsignmentId}, {s.BoxId}, {Quote(s.NewStamp)}, {Quote(s.PDF417)}, {Quote(s.DataMatrix)}");
 
                 sd.WriteLine("\nBoxes: Id, ConsignmentId, Barcode, Capacity, PalletId, EAN, PackDate:");
-				foreach(var b in db.GetCollection<BoxInfo>("Boxes").FindAll())
+				foreach(var b in db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes).FindAll())
 				    sd.WriteLine($"{b.Id}, {b.ConsignmentId}, {Quote(b.Barcode)}, {b.Capacity}, {b.PalletId}, {Quote(b.EAN)}, {Quote(!b.PackDate.HasValue ? string.Empty : b.PackDate.Value.ToString("dd.MM.yyyy"))}");
 
                 sd.WriteLine("\nPallets: Id, Barcode, CloseDate, ReservationID, ReservationDate:");
-				foreach (var p in db.GetCollection<PalletInfo>("Pallets").FindAll())
+				foreach (var p in db.GetCollection<PalletInfo>(COLLECTIONNAMES.Pallets).FindAll())
 				    sd.WriteLine($"{p.Id}, {p.Barcode}, {(!p.CloseDate.HasValue ? string.Empty : p.CloseDate.Value.ToString("dd.MM.yyyy"))}, {Quote(p.ReservationId.ToString())}, {(!p.ReservationDate.HasValue ? string.Empty : p.ReservationDate.Value.ToString("dd.MM.yyyy"))}");
 
 				sd.Flush();
@@ -900,8 +900,7 @@ namespace SolbeTor
 			using (LiteDatabase db = new LiteDatabase(Config.DbFile))
 			{
 				var col = db.GetCollection<BoxInfo>(COLLECTIONNAMES.Boxes);
-				var box = col.FindOne(Query.EQ("Barcode", barcode));
-				return box;
+				return col.FindOne(Query.EQ("Barcode", barcode));
 			}
 		}
 
@@ -1012,15 +1011,15 @@ namespace SolbeTor
 
 						// We are adding "0000000000000" EAN to make operator be able to work
 						// with multiple EANs in one palllet.
-						if (_cont.FindById("0000000000000") == null)
+						if (_cont.FindById(ConsignmentInfo.MixedContentEAN) == null)
 						{
-							ProductInfo pi = new ProductInfo("0000000000000", Properties.Globalizer._MIXED_CONTENT, null);
+							ProductInfo pi = new ProductInfo(ConsignmentInfo.MixedContentEAN, Properties.Globalizer._MIXED_CONTENT, null);
 							_cont.Insert(pi);
 						}
 
 						// Local EANs, minus the mixed-content entry; those the reply does not
 						// mention are deleted after the loop.
-						List<string> eans = _cont.FindAll().Select(c => c.EAN).Where(c => c != "0000000000000").ToList();
+						List<string> eans = _cont.FindAll().Select(c => c.EAN).Where(c => c != ConsignmentInfo.MixedContentEAN).ToList();
 
 						int updated = 0;
 						int inserted = 0;
@@ -1297,7 +1296,7 @@ namespace SolbeTor
 				ProductNamesCache?.Clear();
 				ProductNamesCache = new Dictionary<string, string>();
 				foreach (ProductInfo pi in prodCol.FindAll())
-					if (pi.EAN == "0000000000000") // Special case. We need to show 'Various EANs' service string.
+					if (pi.EAN == ConsignmentInfo.MixedContentEAN) // Special case. We need to show 'Various EANs' service string.
 						ProductNamesCache.Add(pi.EAN, Properties.Globalizer._MIXED_CONTENT);
 					else
 						ProductNamesCache.Add(pi.EAN, pi.Name);
@@ -1412,7 +1411,7 @@ namespace SolbeTor
 		/// </summary>
 		internal static int CheckAggregateResult(out List<BoxInfo> boxes)
 		{
-			IEnumerable<BoxInfo> __boxes = GetBoxes((ConsignmentInfo)null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
+			IEnumerable<BoxInfo> __boxes = GetBoxes().Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
 			IEnumerable<StampInfo> __stmps = GetStamps().Where(s => s.State == DbSyncState.LocalOnly && s.BoxId.HasValue);
 
 			boxes = new List<BoxInfo>();
@@ -1434,7 +1433,7 @@ namespace SolbeTor
 		internal static void SendAgregateResult(bool deleteafter = false)
 		{
 			IEnumerable<PalletInfo> __pallets = GetPallets().Where(p => p.State == DbSyncState.LocalOnly && p.Closed);
-			IEnumerable<BoxInfo> __boxes = GetBoxes((ConsignmentInfo)null).Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
+			IEnumerable<BoxInfo> __boxes = GetBoxes().Where(b => b.State == DbSyncState.LocalOnly && b.PackDate.HasValue);
 			IEnumerable<StampInfo> __stmps = GetStamps().Where(s => s.State == DbSyncState.LocalOnly && s.BoxId.HasValue);
 
 			// Additional packed boxes' filtration (layer #2)

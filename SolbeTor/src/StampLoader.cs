@@ -124,7 +124,7 @@ namespace SolbeTor
 					{
 						while (!dr.EndOfStream)
 						{
-							if (m_abortFlag == true)
+							if (m_abortFlag)
 							{
 								AddError(Globalizer.ID_StampLoader_Operation_aborted_by_user);
 								break;
@@ -186,12 +186,12 @@ namespace SolbeTor
 
 											// Loops over every database stamp for each line, so
 											// the cost grows with file lines times stored stamps.
-											StampInfo existing = dbstamps.Where((StampInfo dbstamp) => { return dbstamp.SerNum == newstamp.SerNum; }).FirstOrDefault();
+											StampInfo existing = dbstamps.Where(dbstamp => dbstamp.SerNum == newstamp.SerNum).FirstOrDefault();
 											if (existing != null)
 											{
 												AddError(string.Format(Globalizer._SUBST_ERROR_IN_LINE_LINENUMBER, linenumber) + ":" + string.Format(Globalizer._SUBST_StampLoader_Stamp_SERNUM_already_loaded, newstamp.SerNum));
 											}
-											else if (consignment != null && consignment.IsStampWithinRanges(newstamp.SerNum) == false)
+											else if (consignment != null && !consignment.IsStampWithinRanges(newstamp.SerNum))
 											{
 												AddError(string.Format(Globalizer._SUBST_ERROR_IN_LINE_LINENUMBER, linenumber) + ":" + string.Format(Globalizer._SUBST_StampLoader_Stamp_SERNUM_not_in_ranges_for_consignment, newstamp.SerNum));
 											}
@@ -229,12 +229,12 @@ namespace SolbeTor
 											State = DbManager.DbSyncState.Unknown
 										};
 
-										StampInfo existing = dbstamps.Where((StampInfo dbstamp) => { return dbstamp.SerNum == newstamp.SerNum; }).FirstOrDefault();
+										StampInfo existing = dbstamps.Where(dbstamp => dbstamp.SerNum == newstamp.SerNum).FirstOrDefault();
 										if (existing != null)
 										{
 											AddError(string.Format(Globalizer._SUBST_ERROR_IN_LINE_LINENUMBER, linenumber) + ":" + string.Format(Globalizer._SUBST_StampLoader_Stamp_SERNUM_already_loaded, newstamp.SerNum));
 										}
-										else if (consignment != null && consignment.IsStampWithinRanges(newstamp.SerNum) == false)
+										else if (consignment != null && !consignment.IsStampWithinRanges(newstamp.SerNum))
 										{
 											AddError(string.Format(Globalizer._SUBST_ERROR_IN_LINE_LINENUMBER, linenumber) + ":" + string.Format(Globalizer._SUBST_StampLoader_Stamp_SERNUM_not_in_ranges_for_consignment, newstamp.SerNum));
 										}
@@ -347,15 +347,13 @@ namespace SolbeTor
 		{
 			int ret = -1;
 
-			Dictionary<string, string> request = new Dictionary<string, string>();
-
 			Logger.Log(Globalizer.ID_StampLoader_Uploading_stamps_preparing_request);
 
 			List<StampInfo> sortedStamps = stamps.ToList();
 			// Sorted so that "first" is the lowest serial number.
 			sortedStamps.Sort();
 
-			request = new Dictionary<string, string>
+			Dictionary<string, string> request = new Dictionary<string, string>
 			{
 				{ "consignmentid", ConsignmentId.ToString() },
 				{ "ean", SelectedProduct.EAN },

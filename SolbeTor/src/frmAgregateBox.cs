@@ -353,7 +353,7 @@ namespace SolbeTor
                     var container = new Panel { Width = 120, Height = 30, Tag = stampnum };
                     // This centres the label vertically in the 30-pixel panel. For example, a font
                     // height of 16 gives Top = 15 - 8 = 7.
-                    var stampLabel = new Label { AutoSize = true, Text = $"{stampnum}", Left = 10, Font = fontBold, Top = 15 - (int)fontBold.Height / 2 };
+                    var stampLabel = new Label { AutoSize = true, Text = $"{stampnum}", Left = 10, Font = fontBold, Top = 15 - fontBold.Height / 2 };
                     var deleteLabel = new Label { Tag = stampnum, Text = "×", Font = fontBold, Left = 105, Top = stampLabel.Top };
                     container.Controls.Add(stampLabel);
                     container.Controls.Add(deleteLabel);

@@ -95,7 +95,7 @@ namespace SolbeTor
 		protected void LoadProducts()
 		{
 			// A product whose EAN is all zeros is left out of the choices.
-			var products = DbManager.GetProducts().Where(p => p.EAN != "0000000000000");
+			var products = DbManager.GetProducts().Where(p => p.EAN != ConsignmentInfo.MixedContentEAN);
 
 			// An empty list closes the form, but execution continues, so the combo box is still
 			// bound to the empty list.

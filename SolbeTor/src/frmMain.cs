@@ -97,27 +97,27 @@ namespace SolbeTor
         /// </summary>
         private void DbManager_DbChanged(DbChangedEventArgs col) {
             switch (col.CollectionName) {
-                case "Consignments" :
+                case DbManager.COLLECTIONNAMES.Consignments:
                     this.Invoke(new Action(FillConsignments));
                     return;
 
-                case "Products":
+                case DbManager.COLLECTIONNAMES.Products:
                     this.Invoke(new Action(FillProducts));
                     return;
 
-                case "Boxes" :
-                case "Pallets":
+                case DbManager.COLLECTIONNAMES.Boxes:
+                case DbManager.COLLECTIONNAMES.Pallets:
                     this.Invoke(new Action(FillBarcodesInfo));
                     // After box or pallet changes, the scan panel is rebuilt with
                     // KeepMessage=false, which also hides any scan error shown.
                     this.Invoke(new Action<bool>(SetupControlsForScan), false);
                     return;
 
-                case "Stamps":
+                case DbManager.COLLECTIONNAMES.Stamps:
                     this.Invoke(new Action(FillConsignments));
                     return;
 
-                case "AggrWaybills" :
+                case DbManager.COLLECTIONNAMES.AggrWaybills:
                     this.Invoke(new Action(FillAggrTasks));
                     return;
             }
@@ -207,7 +207,6 @@ namespace SolbeTor
 
         private void lstMenu_SelectedIndexChanged(object sender, EventArgs e) {
             var lb = (ListBox)sender;
-            int selectedIndex = ((ListBox)sender).SelectedIndex;
             var selectedItem = (UI.CustomMenuItem)lb.Items[lb.SelectedIndex];
             SwitchMenu(selectedItem);
         }
@@ -406,7 +405,7 @@ namespace SolbeTor
 
             var products = DbManager.GetProducts();
 
-            var boundList = new BindingList<ProductInfo>(products.Where(p => p.EAN != "0000000000000").ToList());
+            var boundList = new BindingList<ProductInfo>(products.Where(p => p.EAN != ConsignmentInfo.MixedContentEAN).ToList());
             dgvProducts.DataSource = boundList;
 
             this.Cursor = Cursors.Default;
@@ -1206,10 +1205,9 @@ namespace SolbeTor
 
         private void txtPort_Validating(object sender, CancelEventArgs e) {
             var control = (TextBox)sender;
-            int tmping;
             // An empty port is accepted. Non-numeric text cancels leaving the box, which keeps
             // focus there and tints it pink.
-            e.Cancel = (control.Text.Trim() != string.Empty) && !int.TryParse(control.Text, out tmping);
+            e.Cancel = (control.Text.Trim() != string.Empty) && !int.TryParse(control.Text, out _);
             SetCtlBackColor(control, !e.Cancel);
         }
 
