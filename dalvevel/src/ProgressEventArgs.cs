@@ -17,7 +17,7 @@ namespace dalvevel
         {
             if (this.Total <= 0)
                 return 0;
-            return (float)this.Bytes / (float)this.Total;
+            return (float)this.Bytes / this.Total;
         }
     }
 }
